@@ -1,0 +1,40 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+
+public class ZoomInOutEffectScript : MonoBehaviour
+{
+    public float x;
+    public float y;
+    public float time;
+
+    // Use this for initialization
+    void Start()
+    {
+        StartCoroutine(fun1());
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    /// <summary>
+    /// Alternates wide-and-short with narrow-and-tall around scale 1, each for time seconds. For
+    /// example, x 0.1 gives 1.1, then 0.9.
+    /// </summary>
+    IEnumerator fun1()
+    {
+        iTween.ScaleTo(gameObject, iTween.Hash("x", 1 + x, "y", 1 - y, "time", time, "easeType", iTween.EaseType.linear));
+        yield return new WaitForSeconds(time);
+        StartCoroutine(fun2());
+    }
+    IEnumerator fun2()
+    {
+        iTween.ScaleTo(gameObject, iTween.Hash("x", 1 - x, "y", 1 + y, "time", time, "easeType", iTween.EaseType.linear));
+        yield return new WaitForSeconds(time);
+        StartCoroutine(fun1());
+    }
+
+}

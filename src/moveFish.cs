@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+public class moveFish : MonoBehaviour {
+	public float time;
+	// Use this for initialization
+	void Start () {
+		StartCoroutine (startAnim (time));
+
+
+	}
+
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Waits the given time before the sway starts, so fish given different times sway out of step.
+	/// </summary>
+	IEnumerator startAnim(float wait)
+	{
+		yield return new WaitForSeconds(wait);
+		iTween.RotateTo(this.gameObject, iTween.Hash("z", -6f, "time", 1f, "easetype", iTween.EaseType.linear, "loopType",iTween.LoopType.pingPong));
+	}
+}
