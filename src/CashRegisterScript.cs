@@ -54,7 +54,7 @@ public class CashRegisterScript : MonoBehaviour
         PaymentMode mode = GameObject.Find("LevelManager").GetComponent<LevelManagerScript>().getCurrentCustomer().paymentMode;
         paymentBtn.GetComponent<Button>().interactable = false;
         paymentBtn.GetComponent<Button>().enabled = false;
-        if (mode == PaymentMode.CASH)
+        if (mode == PaymentMode.Cash)
         {
             GameObject.Find("Calculator").GetComponent<CalculatorScript>().ShowEnterTotal();
             if (GameObject.Find("LevelManager").GetComponent<LevelManagerScript>().getCurrentLevel() == 1 || GameManager.Instance.isHandAssistanceActivated)

@@ -226,7 +226,7 @@ public class CollisionScriptEp3 : MonoBehaviour {
                 ((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).tag = ExtraTag;
                 GameObject.Find("Sounds").GetComponent<mySounds>().tweezerSound(true);
                 GameObject.Find("Sounds").GetComponent<mySounds>().dropPopSound();
-                (((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).transform.parent = GameObject.Find("plate").transform);
+                ((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).transform.parent = GameObject.Find("plate").transform;
                 (GameObject.Find("plate").transform.GetChild(GameObject.Find("plate").transform.childCount - 1)).transform.localPosition = new Vector3(UnityEngine.Random.Range(-80f, 80f), -100, 6);
                 // The field is compared to exactly 5 and is incremented once per eyelash pickup,
                 // so the plate is moved back and the dropper enabled only on the drop made after

@@ -256,7 +256,7 @@ public class StoreScene : MonoBehaviour
             upgradeTabSelected();
         }
         // The back button's image is enabled only when the store was entered from the home scene.
-        if(GameManager.Instance.comingFromScene==GameManager.SceneName.HomeScene){
+        if(GameManager.Instance.comingFromScene==GameManager.SceneName.MainMenu){
             GameObject.Find("backBtn").GetComponent<Image>().enabled=true;
         }
     }
@@ -707,7 +707,7 @@ public class StoreScene : MonoBehaviour
 	
 	//To process the event when the back button is pressed
 	public void backButton(){
-        if (GameManager.Instance.comingFromScene == GameManager.SceneName.HomeScene)
+        if (GameManager.Instance.comingFromScene == GameManager.SceneName.MainMenu)
         {
 			// Build index 0 is the same scene that homeBtnPressed loads.
 			Application.LoadLevel(0);

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+// How a customer pays
+public enum PaymentMode { Cash, Card };

@@ -1,0 +1,5 @@
+namespace Z
+{
+	// Raised on pointer down, up, enter and exit
+	public enum Item_Touch_Events { OnTouchStart, OnTouchEnd, OnTouchEnter, OnTouchExit }
+}
