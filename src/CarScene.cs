@@ -66,8 +66,6 @@ public class CarScene : MonoBehaviour {
 	}
 	public void goToStoreFromUpgrade(){
 		GameManager.Instance.comingFromScene = GameManager.SceneName.Upgrade;
-		// Scene index 2 comes from the build settings order; reordering scenes changes where this
-		// goes.
-		Application.LoadLevel(2);
+		Application.LoadLevel((int)Scene.ScenesName.Store);
 	}
 }

@@ -130,7 +130,7 @@ public class MainMenuScript : MonoBehaviour
 	{
 		ConsoliAds.Instance.LogScreen ("Store Btn Button Clicked");
 		GameManager.Instance.comingFromScene = GameManager.SceneName.MainMenu;
-		Application.LoadLevel (2);
+		Application.LoadLevel ((int)Scene.ScenesName.Store);
 	}
 
 	public void removeAdsButtonPressed()
@@ -176,12 +176,12 @@ public class MainMenuScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only waits one second; it shows nothing by itself.
+	/// Shows the rate-us dialog after one second.
 	/// </summary>
 	public IEnumerator ShowRateUsDialog()
 	{
 		yield return new WaitForSeconds (1);
-
+		GameObject.Find ("GameDialog").GetComponent<DialogScript> ().showDialog (DialogScript.DialogType.RateUsDialog);
 	}
 	public void rateUsBtn()
 	{

@@ -92,9 +92,9 @@ public class PurchaseController : MonoBehaviour {
 	}
 
 	private void OnDisable() {
-		// Only the product request handler is removed here; the purchase and restore handlers stay
-		// attached after the object is disabled.
 		Billing.DidFinishRequestForBillingProductsEvent -= OnDidFinishProductsRequest;
+		Billing.DidFinishProductPurchaseEvent -= OnDidFinishTransaction;
+		Billing.DidFinishRestoringPurchasesEvent -= OnDidFinishRestoringPurchases;
 	}
 
 	//Events

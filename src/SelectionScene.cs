@@ -81,7 +81,7 @@ public class SelectionScene : MonoBehaviour
 	
 	public void storeBtnPressed()
 	{
-		Application.LoadLevel (2);
+		Application.LoadLevel ((int)Scene.ScenesName.Store);
 	}
 	
 	public void mainMenuBtnPressed()

@@ -715,17 +715,17 @@ public class StoreScene : MonoBehaviour
         else if (GameManager.Instance.comingFromScene == GameManager.SceneName.Upgrade || GameManager.Instance.comingFromScene == GameManager.SceneName.PowerUp || GameManager.Instance.comingFromScene == GameManager.SceneName.Special)
         {
 			// Returning from an Upgrade, PowerUp or Special entry marks the store as the previous
-			// scene before loading build index 1. From any other source scene the back button does
+			// scene before loading the gameplay. From any other source scene the back button does
 			// nothing.
 			GameManager.Instance.comingFromScene=GameManager.SceneName.Store;
-			Application.LoadLevel(1);
+			Application.LoadLevel((int)Scene.ScenesName.Gameplay);
 		}
 
 	}
 
     //To process the event when the next button is pressed
 	public void nextButton(){
-        Application.LoadLevel(4);
+        Application.LoadLevel((int)Scene.ScenesName.LevelSelection);
 	}
 
   
@@ -747,7 +747,7 @@ public class StoreScene : MonoBehaviour
 
     public void levelSelectionBtnPressed()
     {
-        Application.LoadLevel(4);
+        Application.LoadLevel((int)Scene.ScenesName.LevelSelection);
     }
 
     public void removeAdsBtnPressed()
