@@ -54,7 +54,9 @@ public class GamePlayer
 	{
 		for (int i = 0; i < n && !Ended; i++)
 		{
+			int loads = Engine.Loads;
 			Engine.Step();
+			if (Engine.Loads != loads && i == n - 1) n++;
 			if (Engine.QuitRequested) Quit();
 		}
 	}

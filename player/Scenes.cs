@@ -16,6 +16,8 @@ public static partial class Scenes
 		switch (level)
 		{
 			case 0: MainMenu(); break;
+			case 1: case 2: case 3: case 4: case 5: EyeLevel(level); break;
+			case 6: LevelSelection(); break;
 			default: Engine.Log("scene " + level + " has no setup"); break;
 		}
 	}

@@ -18,9 +18,14 @@ public sealed class PlayerSession
 	public readonly List<string> Output = new List<string>();
 	GamePlayer player;
 
-	public PlayerSession(int seed = 1, string dataDir = null)
+	public PlayerSession(int seed = 1, string dataDir = null, params (string key, int value)[] saved)
 	{
 		DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+		if (saved.Length > 0)
+		{
+			Directory.CreateDirectory(DataDir);
+			File.WriteAllLines(Path.Combine(DataDir, "prefs.txt"), saved.Select(kv => kv.key + "=" + kv.value));
+		}
 		Environment.SetEnvironmentVariable("GAME_DATA", DataDir);
 		Environment.SetEnvironmentVariable("GAME_SEED", seed.ToString(CultureInfo.InvariantCulture));
 		foreach (var type in typeof(MainMenuScript).Assembly.GetTypes())
@@ -59,6 +64,12 @@ public sealed class PlayerSession
 		if (rest.StartsWith("(")) return rest.Substring(0, rest.IndexOf(')') + 1);
 		return rest.Split(' ')[0];
 	}
+
+	/// <summary>A player who has played before and left these saved values.</summary>
+	public static PlayerSession Saved(params (string key, int value)[] saved) =>
+		new PlayerSession(1, null, saved.Append(("isNotFirstTime", 1)).Append(("REMOVEADS_LOCKED", 1)).ToArray());
+
+	public bool Has(string name, string component) => Look(name, "components").Split(',').Contains(component);
 
 	public bool Logged(string text) => Output.Any(l => l.Contains(text));
 	public int Count(string text) => Output.Count(l => l.Contains(text));

@@ -38,6 +38,8 @@ namespace UnityEngine
 		public static readonly List<string> Errors = new List<string>();
 
 		public static int LoadedLevel => loadedLevel;
+		/// <summary>How many scenes have been loaded so far.</summary>
+		public static int Loads { get; private set; }
 		public static bool QuitRequested => quitRequested;
 
 		class Invocation { public MonoBehaviour owner; public string method; public float due, repeat; }
@@ -463,6 +465,7 @@ namespace UnityEngine
 			contacts.Clear();
 			selected = null;
 			loadedLevel = level;
+			Loads++;
 			Log("scene " + level + " loaded");
 			BeginBuild();
 			try { SceneBuilder?.Invoke(level); }

@@ -54,8 +54,6 @@ public class iTween : MonoBehaviour
 	static void Launch(GameObject target, Hashtable args, Kind kind)
 	{
 		if (target == null) return;
-		foreach (var old in Tweens(target))
-			if (Family(old.kind) == Family(kind)) { old.stopped = true; Destroy(old); }
 		var t = target.AddComponent<iTween>();
 		t.kind = kind;
 		t.args = args;
@@ -99,8 +97,11 @@ public class iTween : MonoBehaviour
 		return new Vector3(Pick("x", v.x), Pick("y", v.y), Pick("z", v.z));
 	}
 
+	/// <summary>A tween that starts stops the running ones of its kind on the same object.</summary>
 	void Begin()
 	{
+		foreach (var old in Tweens(gameObject))
+			if (old != this && old.begun && Family(old.kind) == Family(kind)) { old.stopped = true; Destroy(old); }
 		begun = true;
 		from = Current;
 		switch (kind)
