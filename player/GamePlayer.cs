@@ -188,6 +188,7 @@ public class GamePlayer
 			if (c is Collider col && !col.enabled) parts.Add(c.GetType().Name + "=disabled");
 		}
 		parts.Add("components=" + string.Join(",", Engine.Components<Component>(go).Skip(1).Select(c => c.GetType().Name)));
+		parts.Add("children=" + string.Join(",", Engine.Children(go).Select(c => c.name)));
 		Say("look " + go.name + ": " + string.Join(" ", parts));
 	}
 }

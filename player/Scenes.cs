@@ -18,6 +18,7 @@ public static partial class Scenes
 			case 0: MainMenu(); break;
 			case 1: case 2: case 3: case 4: case 5: EyeLevel(level); break;
 			case 6: LevelSelection(); break;
+			case 7: Gameplay(); break;
 			default: Engine.Log("scene " + level + " has no setup"); break;
 		}
 	}

@@ -106,7 +106,7 @@ public class CalculatorScript : MonoBehaviour {
 
 		GameObject.Find("EnterPrice").transform.localPosition = new Vector2(0,0);
 		GameObject.Find("EnterCorrectPrice").transform.localPosition = new Vector2(0,0);
-		GameObject.Find("EnterCorrectPrice").transform.localPosition = new Vector2(0,0);
+		GameObject.Find("EnterTotal").transform.localPosition = new Vector2(0,0);
 		
 		Debug.Log("Set cal visible");
 		

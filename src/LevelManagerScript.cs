@@ -1496,7 +1496,7 @@ public class LevelManagerScript : MonoBehaviour
 	      GameObject.Find("Female_Casual_Bountie").GetComponent<Image>().SetNativeSize();
 	      if (PlayerPrefs.GetInt("FEMALECASUALRACK_CURRENT_UPDATE") == 2) {
 	        PlayerPrefs.SetInt("FEMALECASUALRACK_CURRENT_UPDATE", 0);
-	        StartCoroutine(showRackUpdateEffect(GameObject.Find("Female_Casual_Rack"), "Female_Casual", "Female_Style_Rack"));
+	        StartCoroutine(showRackUpdateEffect(GameObject.Find("Female_Casual_Rack"), "Female_Style", "Female_Style_Rack"));
 	      } else {
 	        GameObject.Find("Female_Casual_Rack").GetComponent<Image>().sprite = spriteHandler.getSprite("Female_Style_Rack");
 	        GameObject.Find("Female_Casual_Rack").GetComponent<Image>().SetNativeSize();
@@ -1518,7 +1518,7 @@ public class LevelManagerScript : MonoBehaviour
 	      GameObject.Find("Male_Casual_Bountie").GetComponent<Image>().SetNativeSize();
 	      if (PlayerPrefs.GetInt("MALECASUALRACK_CURRENT_UPDATE") == 2) {
 	        PlayerPrefs.SetInt("MALECASUALRACK_CURRENT_UPDATE", 0);
-	        StartCoroutine(showRackUpdateEffect(GameObject.Find("Male_Casual_Rack"), "Male_Casual", "Male_Style_Rack"));
+	        StartCoroutine(showRackUpdateEffect(GameObject.Find("Male_Casual_Rack"), "Male_Style", "Male_Style_Rack"));
 	      } else {
 	        GameObject.Find("Male_Casual_Rack").GetComponent<Image>().sprite = spriteHandler.getSprite("Male_Style_Rack");
 	        GameObject.Find("Male_Casual_Rack").GetComponent<Image>().SetNativeSize();
@@ -1626,10 +1626,10 @@ public class LevelManagerScript : MonoBehaviour
 	
 	void Update ()
 		{
-		if (orderItem != null) {
-						// This runs every frame while an order item exists. Once the item's
-						// collider overlaps the table, the item is pinned and the price tools are
-						// enabled.
+		if (orderItem != null && orderItem.GetComponent<Collider> () != null) {
+						// This runs every frame while an order item with a collider exists. Once
+						// the item's collider overlaps the table, the item is pinned and the price
+						// tools are enabled.
 						if (orderItem.GetComponent<Collider> ().bounds.Intersects (GameObject.Find ("TableCollider").GetComponent<Collider> ().bounds)) {
 								print("wow working....................");
 								if(handCounter == 1){
@@ -1756,7 +1756,7 @@ public class LevelManagerScript : MonoBehaviour
 				showNextItem();
 				// The hand is placed differently for casual items, and showHandAssistance2 puts it
 				// 50 units above the item instead of 25 below.
-				if(currentLevel == 1||GameManager.Instance.isHandAssistanceActivated)
+				if((currentLevel == 1||GameManager.Instance.isHandAssistanceActivated) && orderItem.GetComponent<Image>() != null)
 				{
 					if (orderItem.GetComponent<Image>().sprite.name == "Male_Casual_1"
 							|| orderItem.GetComponent<Image>().sprite.name == "Male_Casual_2"
@@ -2094,6 +2094,7 @@ public class LevelManagerScript : MonoBehaviour
 						calculator.setVisible (false);
 						showNextItem ();
 					//Here we had to show pointing hand.
+					if (orderItem.GetComponent<Image>() != null)
 					if (orderItem.GetComponent<Image>().sprite.name == "Male_Casual_1"
 							|| orderItem.GetComponent<Image>().sprite.name == "Male_Casual_2"
 							|| orderItem.GetComponent<Image>().sprite.name == "Male_Casual_3"
@@ -2393,6 +2394,7 @@ public class LevelManagerScript : MonoBehaviour
 		
 		public void resumeAfterRewardedAd ()
 		{
+			ConsoliAds.onRewardedVideoAdCompletedEvent -= resumeAfterRewardedAd;
 			UnityEngine.GameObject.Find ("GP").GetComponent<AudioSource>().Play ();
 				enableGameplay (true);
 				// The reward is written straight to the saved coins, not to
@@ -2555,6 +2557,7 @@ public class LevelManagerScript : MonoBehaviour
 		
 		public void rewardedVideo()
 		{            
+            ConsoliAds.onRewardedVideoAdCompletedEvent += resumeAfterRewardedAd;
             ConsoliAds.Instance.ShowRewardedVideo (1);
 		}
 	

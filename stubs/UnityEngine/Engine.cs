@@ -91,11 +91,17 @@ namespace UnityEngine
 			return MakeBlank(name);
 		}
 
-		/// <summary>The player's own lookup: makes nothing; an active object first.</summary>
+		/// <summary>
+		/// The player's own lookup, which makes nothing: "NAME#N" is the N-th object of that name
+		/// in the order they were made; "NAME" the newest active one, as drawn on top.
+		/// </summary>
 		public static GameObject Lookup(string name)
 		{
+			int hash = name.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(name.Substring(hash + 1), out var n))
+				return Objects.Where(o => o.Alive && o.name == name.Substring(0, hash)).Skip(n - 1).FirstOrDefault();
 			var all = Objects.Where(o => o.Alive && o.name == name).ToList();
-			return all.FirstOrDefault(o => o.activeInHierarchy) ?? all.FirstOrDefault();
+			return all.LastOrDefault(o => o.activeInHierarchy) ?? all.LastOrDefault();
 		}
 
 		public static IEnumerable<T> FindAll<T>() => Objects.ToList().SelectMany(o => o.components.OfType<T>()).ToList();
@@ -111,9 +117,24 @@ namespace UnityEngine
 				if (GetComponent(go, req.type, false) == null) AddComponent(go, req.type);
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = go;
+			if (c is MonoBehaviour) Serialize(c);
 			go.components.Add(c);
 			if (c is MonoBehaviour mb && !go.asset && !building && go.activeInHierarchy) Wake(mb);
 			return c;
+		}
+
+		/// <summary>As Unity's serializer does: inspector lists, arrays and strings are never null.</summary>
+		static void Serialize(Component c)
+		{
+			for (var t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (!f.IsPublic && !f.IsDefined(typeof(SerializeField)) || f.GetValue(c) != null) continue;
+					var ft = f.FieldType;
+					if (ft == typeof(string)) f.SetValue(c, "");
+					else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+				}
 		}
 
 		static void Wake(MonoBehaviour mb)
@@ -149,6 +170,7 @@ namespace UnityEngine
 			return new T[0];
 		}
 
+		public static GameObject[] Children(GameObject go) => go.transform.children.Where(c => c.Alive).Select(c => c.gameObject).ToArray();
 		public static IEnumerable<KeyValuePair<string, int>> Prefs() => PlayerPrefs.All;
 		public static void Press(UI.Button button) => button.onClick.Invoke();
 		public static EventSystems.PointerEventData Pointer(Vector3 position) => new EventSystems.PointerEventData { position = position };

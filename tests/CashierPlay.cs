@@ -1,0 +1,47 @@
+using System.Globalization;
+using System.Linq;
+using Xunit;
+
+/// <summary>Serving customers at the till, as a person would: reading the price tag and the notes.</summary>
+public static class CashierPlay
+{
+	public static string[] Children(PlayerSession game, string name) =>
+		game.Look(name, "children") is string c && c.Length > 0 ? c.Split(',') : new string[0];
+
+	public static void Type(PlayerSession game, string number)
+	{
+		foreach (char ch in number)
+			game.Run(ch == '.' ? "click point CalculatorButtonScript.decimalPressed" : "click " + ch + " CalculatorButtonScript.buttonPressed");
+	}
+
+	/// <summary>Picks, prices and packs every item of the customer's order.</summary>
+	public static void PackOrder(PlayerSession game)
+	{
+		for (int item = 0; item < 8 && game.Look("paymentBtn", "button") != "on"; item++)
+		{
+			game.Run("click orderItem", "wait 1.2");
+			Type(game, game.Look("price", "text"));
+			game.Run("click add CalculatorButtonScript.addButtonPressed", "click orderItem", "wait 1");
+		}
+	}
+
+	/// <summary>Click each object of the list once, by name and number.</summary>
+	public static void TapAll(PlayerSession game, string[] names)
+	{
+		foreach (var group in names.GroupBy(n => n))
+			for (int k = 1; k <= group.Count(); k++) game.Run("click " + group.Key + "#" + k);
+	}
+
+	public static void PayCash(PlayerSession game)
+	{
+		game.Run("click paymentBtn CashRegisterScript.paymentBtnPressed", "click RecieveCash CalculatorButtonScript.recieveCash");
+		var notes = Children(game, "CashTransaction");
+		int given = notes.Sum(n => int.Parse(n, CultureInfo.InvariantCulture));
+		Type(game, given.ToString(CultureInfo.InvariantCulture));
+		game.Run("click Total CalculatorButtonScript.totalBtn", "click drawer LevelManagerScript.cashierDrawerPressed", "wait 0.6");
+		TapAll(game, notes);
+		game.Run("wait 1");
+		TapAll(game, Children(game, "CashTransaction"));
+		game.Run("wait 3", "click billSlip", "wait 1");
+	}
+}
