@@ -19,6 +19,8 @@ public static partial class Scenes
 			case 1: case 2: case 3: case 4: case 5: EyeLevel(level); break;
 			case 6: LevelSelection(); break;
 			case 7: Gameplay(); break;
+			case 8: Store(); break;
+			case 9: Car(); break;
 			default: Engine.Log("scene " + level + " has no setup"); break;
 		}
 	}

@@ -18,14 +18,9 @@ public sealed class PlayerSession
 	public readonly List<string> Output = new List<string>();
 	GamePlayer player;
 
-	public PlayerSession(int seed = 1, string dataDir = null, params (string key, int value)[] saved)
+	public PlayerSession(int seed = 1, string dataDir = null)
 	{
 		DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-		if (saved.Length > 0)
-		{
-			Directory.CreateDirectory(DataDir);
-			File.WriteAllLines(Path.Combine(DataDir, "prefs.txt"), saved.Select(kv => kv.key + "=" + kv.value));
-		}
 		Environment.SetEnvironmentVariable("GAME_DATA", DataDir);
 		Environment.SetEnvironmentVariable("GAME_SEED", seed.ToString(CultureInfo.InvariantCulture));
 		foreach (var type in typeof(MainMenuScript).Assembly.GetTypes())
@@ -37,7 +32,7 @@ public sealed class PlayerSession
 	}
 
 	/// <summary>The program started again on the same saved data.</summary>
-	public PlayerSession Restart() => new PlayerSession(1, DataDir);
+	public PlayerSession Restart(int seed = 1) => new PlayerSession(seed, DataDir);
 
 	public bool Ended => player.Ended;
 
@@ -65,9 +60,15 @@ public sealed class PlayerSession
 		return rest.Split(' ')[0];
 	}
 
-	/// <summary>A player who has played before and left these saved values.</summary>
-	public static PlayerSession Saved(params (string key, int value)[] saved) =>
-		new PlayerSession(1, null, saved.Append(("isNotFirstTime", 1)).Append(("REMOVEADS_LOCKED", 1)).ToArray());
+	/// <summary>A player who has started the game before and left these saved values.</summary>
+	public static PlayerSession Saved(params (string key, int value)[] saved)
+	{
+		var file = Path.Combine(new PlayerSession().DataDir, "prefs.txt");
+		var prefs = File.ReadAllLines(file).Select(l => l.Split('=')).ToDictionary(p => p[0], p => p[1]);
+		foreach (var (key, value) in saved.Append(("isNotFirstTime", 1))) prefs[key] = value.ToString(CultureInfo.InvariantCulture);
+		File.WriteAllLines(file, prefs.Select(kv => kv.Key + "=" + kv.Value));
+		return new PlayerSession(1, Path.GetDirectoryName(file));
+	}
 
 	public bool Has(string name, string component) => Look(name, "components").Split(',').Contains(component);
 
