@@ -143,14 +143,23 @@ public class GamePlayer
 		Engine.Select(go);
 		var ev = Engine.Pointer(go.transform.position);
 		var mover = Engine.ComponentsInParents<IDragHandler>(go).FirstOrDefault();
+		bool mouse = Engine.Existing<Collider>(go) != null;
+		Engine.SetMouse(go.transform.position);
+		if (mouse) Engine.SendMessageQuiet(go, "OnMouseDown");
 		foreach (var h in Engine.ComponentsInParents<IPointerDownHandler>(go)) Guard(h, () => h.OnPointerDown(ev));
 		foreach (var h in Engine.ComponentsInParents<IBeginDragHandler>(go)) Guard(h, () => h.OnBeginDrag(ev));
 		Frames(1);
 		Engine.MovePointer(ev, target.transform.position);
+		Engine.SetMouse(target.transform.position);
 		foreach (var h in Engine.ComponentsInParents<IDragHandler>(go)) Guard(h, () => h.OnDrag(ev));
 		if (mover != null && go.activeInHierarchy) Engine.BeginContact(go, target);
-		else Say(go.name + " does not move");
-		Frames(Math.Max(1, (int)Math.Round(seconds / Time.FrameTime)));
+		else if (!mouse) Say(go.name + " does not move");
+		for (int i = Math.Max(1, (int)Math.Round(seconds / Time.FrameTime)); i > 0 && !Ended; i--)
+		{
+			if (mouse) Engine.SendMessageQuiet(go, "OnMouseDrag");
+			Frames(1);
+		}
+		if (mouse) Engine.SendMessageQuiet(go, "OnMouseUp");
 		foreach (var h in Engine.ComponentsInParents<IPointerUpHandler>(go)) Guard(h, () => h.OnPointerUp(ev));
 		foreach (var h in Engine.ComponentsInParents<IEndDragHandler>(go)) Guard(h, () => h.OnEndDrag(ev));
 		foreach (var h in Engine.Components<IDropHandler>(target)) Guard(h, () => h.OnDrop(ev));

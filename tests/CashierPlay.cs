@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Serving customers at the till, as a person would: reading the price tag and the notes.</summary>
@@ -43,5 +44,36 @@ public static class CashierPlay
 		game.Run("wait 1");
 		TapAll(game, Children(game, "CashTransaction"));
 		game.Run("wait 3", "click billSlip", "wait 1");
+	}
+}
+
+public static class CashierDay
+{
+	/// <summary>The gameplay scene on the given day, as the menu's selection leaves it.</summary>
+	public static PlayerSession Open(int day, int seed = 1, params (string, int)[] saved)
+	{
+		var game = Saved(day, seed, saved);
+		game.Run("load 7", "wait 1.2");
+		return game;
+	}
+
+	/// <summary>The racks bought, so that every order can be served.</summary>
+	public static readonly (string, int)[] AllRacks = new[] { "MALEFORMAL", "FEMALEFORMAL", "FEMALESHOES", "MALESHOES", "FEMALESTYLE", "MALESTYLE",
+		"FEMALEWORK", "MALEWORK", "FEMALEWALK", "MALEWALK", "FEMALEWEDDING", "MALEWEDDING" }.Select(r => ("PREF_" + r + "_RACK_LOCKED", 0)).ToArray();
+
+	/// <summary>Saved values and the day selected, before the gameplay loads.</summary>
+	public static PlayerSession Saved(int day, int seed, params (string, int)[] saved)
+	{
+		var game = PlayerSession.Saved(saved.Append(("CURRENT_LEVEL", day)).ToArray());
+		if (seed != 1) game = game.Restart(seed);
+		GameManager.Instance.selectedLevel = day;
+		return game;
+	}
+
+	public static void Serve(PlayerSession game)
+	{
+		CashierPlay.PackOrder(game);
+		CashierPlay.PayCash(game);
+		game.Run("wait 1.5");
 	}
 }
