@@ -52,6 +52,7 @@ public static partial class Scenes
 		var payment = Obj("paymentBtn");
 		Add<CashRegisterScript>(Obj("CashTransaction", payment));
 
+		Obj("TableCollider").At(-178, -225);
 		foreach (var side in new[] { "btnLeft", "btnRight" })
 			Add<myDrag>(Obj(side)).camra = camera;
 		var path = Add<iTweenPath>(Obj("coinsPath"));

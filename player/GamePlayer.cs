@@ -167,13 +167,16 @@ public class GamePlayer
 		Frames(1);
 	}
 
+	/// <summary>add OBJECT Script [FIELD=OBJECT]...: a script put on as in the editor, its fields set.</summary>
 	void AddScript(string[] words)
 	{
-		var type = words.Length > 1 ? Scenes.ScriptType(words[words.Length - 1]) : null;
-		if (type == null) { Say("no script " + words.LastOrDefault()); return; }
-		var name = Join(words.Take(words.Length - 1).ToArray());
+		int at = Array.FindIndex(words, 1, w => Scenes.ScriptType(w) != null);
+		if (at < 1) { Say("no script in " + Join(words)); return; }
+		var name = Join(words.Take(at).ToArray());
 		var go = Engine.Lookup(name) ?? Engine.MakeBlank(name);
-		Engine.AddComponent(go, type);
+		var script = Engine.AddComponent(go, Scenes.ScriptType(words[at]));
+		foreach (var pair in words.Skip(at + 1).Select(w => w.Split('=')))
+			script.GetType().GetField(pair[0])?.SetValue(script, Engine.Lookup(pair[1]));
 	}
 
 	void Look(string name)
