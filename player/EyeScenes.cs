@@ -67,6 +67,8 @@ public static partial class Scenes
 		Set(manager, "heartBeatReader", Obj("heartBeatReader", canvas).At(-575, 0));
 		var left = Obj("leftEyeForOpration", canvas);
 		var right = Obj("rightEyeForOpration", canvas);
+		Add<Blinkeye>(left);
+		Add<Blinkeye>(right);
 		left.SetActive(false);
 		right.SetActive(false);
 		Set(manager, "leftEyeForOpration", left);

@@ -176,7 +176,7 @@ public class GamePlayer
 		var go = Engine.Lookup(name) ?? Engine.MakeBlank(name);
 		var script = Engine.AddComponent(go, Scenes.ScriptType(words[at]));
 		foreach (var pair in words.Skip(at + 1).Select(w => w.Split('=')))
-			script.GetType().GetField(pair[0])?.SetValue(script, Engine.Lookup(pair[1]));
+			if (script.GetType().GetField(pair[0]) is FieldInfo field) field.SetValue(script, Arg(field.FieldType, pair[1]));
 	}
 
 	void Look(string name)
@@ -198,6 +198,7 @@ public class GamePlayer
 			if (c is Button b) parts.Add("button=" + (b.enabled && b.interactable ? "on" : "off"));
 			if (c is Behaviour be && !be.enabled) parts.Add(c.GetType().Name + "=disabled");
 			if (c is Collider col && !col.enabled) parts.Add(c.GetType().Name + "=disabled");
+			if (c is ParticleSystem ps) parts.Add("particles=" + (Engine.Playing(ps) ? "playing" : "stopped"));
 		}
 		parts.Add("components=" + string.Join(",", Engine.Components<Component>(go).Skip(1).Select(c => c.GetType().Name)));
 		parts.Add("children=" + string.Join(",", Engine.Children(go).Select(c => c.name)));

@@ -25,8 +25,10 @@ public static partial class Scenes
 		}
 	}
 
+	/// <summary>A script of the game's by name, else an engine component (as the editor's Add Component offers).</summary>
 	public static Type ScriptType(string name) =>
-		typeof(MainMenuScript).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t));
+		new[] { typeof(MainMenuScript).Assembly, typeof(Component).Assembly }.SelectMany(a => a.GetTypes())
+			.FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
 
 	static GameObject Obj(string name, GameObject parent = null) => Engine.MakeBlank(name, parent?.transform);
 

@@ -171,6 +171,7 @@ namespace UnityEngine
 		}
 
 		public static GameObject[] Children(GameObject go) => go.transform.children.Where(c => c.Alive).Select(c => c.gameObject).ToArray();
+		public static bool Playing(ParticleSystem ps) => ps.playing && ps.enableEmission;
 		public static IEnumerable<KeyValuePair<string, int>> Prefs() => PlayerPrefs.All;
 		public static void Press(UI.Button button) => button.onClick.Invoke();
 		public static EventSystems.PointerEventData Pointer(Vector3 position) => new EventSystems.PointerEventData { position = position };
