@@ -53,6 +53,7 @@ public static partial class Scenes
 		Add<CashRegisterScript>(Obj("CashTransaction", payment));
 
 		Obj("TableCollider").At(-178, -225);
+		foreach (var prompt in new[] { "EnterPrice", "EnterCorrectPrice", "EnterTotal", "tutorialBG" }) Engine.Watch(Obj(prompt));
 		foreach (var side in new[] { "btnLeft", "btnRight" })
 			Add<myDrag>(Obj(side)).camra = camera;
 		var path = Add<iTweenPath>(Obj("coinsPath"));

@@ -39,8 +39,8 @@ public static partial class Scenes
 		foreach (var f in typeof(mySounds).GetFields()) f.SetValue(sounds, Obj(f.Name + " sound", sounds.gameObject));
 
 		Add<mydialogs>(Obj("mydialogs", canvas));
-		Obj("pause", canvas).At(0, 1500);
-		Obj("LevelComplate", canvas).At(0, 1500);
+		Engine.Watch(Obj("pause", canvas).At(0, 1500));
+		Engine.Watch(Obj("LevelComplate", canvas).At(0, 1500));
 
 		foreach (var zone in new[] { "leftDetection", "rightDetection", "hearBeatDetector", "plate" })
 			Engine.AddComponent(Obj(zone, canvas), trigger);
@@ -91,6 +91,7 @@ public static partial class Scenes
 
 		if (level == 1) return;
 		var ball = Obj("ballDetection", canvas).At(0, 1150);
+		Engine.Watch(ball);
 		if (level == 2)
 		{
 			var test = Add<bollEyeTest>(ball);

@@ -36,7 +36,7 @@ public class GamePlayer
 			case "drag": Drag(rest); return;
 			case "add": AddScript(rest); break;
 			case "key": Engine.SetKeyDown(KeyCode.Escape); break;
-			case "wait": Frames((int)Math.Round(float.Parse(rest[0], CultureInfo.InvariantCulture) / Time.FrameTime)); return;
+			case "wait": Frames((int)Math.Round(float.Parse(rest[0], CultureInfo.InvariantCulture) / Engine.FrameTime)); return;
 			case "look": Look(Join(rest)); return;
 			case "prefs": foreach (var kv in Engine.Prefs()) Say("pref " + kv.Key + "=" + kv.Value); return;
 			case "pause": Engine.SendApplicationMessage("OnApplicationPause", true); break;
@@ -86,7 +86,7 @@ public class GamePlayer
 		var go = Find(words, out var rest);
 		if (go == null) return;
 		var button = Engine.Existing<Button>(go);
-		if (!go.activeInHierarchy || button != null && (!button.enabled || !button.interactable))
+		if (!Engine.IsActive(go) || button != null && (!button.enabled || !button.interactable))
 		{
 			Say(go.name + " does nothing");
 			return;
@@ -139,7 +139,7 @@ public class GamePlayer
 		}
 		var target = Find(rest, out _);
 		if (target == null) return;
-		if (!go.activeInHierarchy) { Say(go.name + " does nothing"); return; }
+		if (!Engine.IsActive(go)) { Say(go.name + " does nothing"); return; }
 		Engine.Select(go);
 		var ev = Engine.Pointer(go.transform.position);
 		var mover = Engine.ComponentsInParents<IDragHandler>(go).FirstOrDefault();
@@ -152,9 +152,9 @@ public class GamePlayer
 		Engine.MovePointer(ev, target.transform.position);
 		Engine.SetMouse(target.transform.position);
 		foreach (var h in Engine.ComponentsInParents<IDragHandler>(go)) Guard(h, () => h.OnDrag(ev));
-		if (mover != null && go.activeInHierarchy) Engine.BeginContact(go, target);
+		if (mover != null && Engine.IsActive(go)) Engine.BeginContact(go, target);
 		else if (!mouse) Say(go.name + " does not move");
-		for (int i = Math.Max(1, (int)Math.Round(seconds / Time.FrameTime)); i > 0 && !Ended; i--)
+		for (int i = Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)); i > 0 && !Ended; i--)
 		{
 			if (mouse) Engine.SendMessageQuiet(go, "OnMouseDrag");
 			Frames(1);
@@ -185,10 +185,10 @@ public class GamePlayer
 		if (go == null) { Say("no object " + name); return; }
 		var parts = new System.Collections.Generic.List<string>
 		{
-			"active=" + go.activeInHierarchy.ToString().ToLowerInvariant(),
+			"active=" + Engine.IsActive(go).ToString().ToLowerInvariant(),
 			"position=" + go.transform.localPosition,
 			"scale=" + go.transform.localScale,
-			"rotation=" + go.transform.localEulerAngles,
+			"rotation=" + Engine.Rotation(go.transform),
 			"tag=" + go.tag,
 		};
 		foreach (var c in Engine.Components<Component>(go))

@@ -44,6 +44,7 @@ public static partial class Scenes
 	static DialogScript Dialog()
 	{
 		var dialog = Obj("GameDialog").At(-1600, 0);
+		Engine.Watch(dialog);
 		var ds = Add<DialogScript>(dialog);
 		ds.bg = Obj("bg", dialog);
 		ds.icon = Obj("icon", dialog);

@@ -37,7 +37,15 @@ namespace UnityEngine
 		/// <summary>Exceptions thrown in the scripts' callbacks, as "Script.Callback: message".</summary>
 		public static readonly List<string> Errors = new List<string>();
 
+		public const float FrameTime = 1f / 60f;
 		public static int LoadedLevel => loadedLevel;
+		public static bool IsActive(GameObject go) => go.activeInHierarchy;
+		public static Vector3 Rotation(Transform t) => t.localEulerAngles;
+
+		/// <summary>Dialogs and panels whose moves a person would see: logged when set or when a tween ends.</summary>
+		internal static readonly HashSet<GameObject> watched = new HashSet<GameObject>();
+		internal static bool tweening;
+		public static void Watch(GameObject go) => watched.Add(go);
 		/// <summary>How many scenes have been loaded so far.</summary>
 		public static int Loads { get; private set; }
 		public static bool QuitRequested => quitRequested;
@@ -505,7 +513,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invocations.Clear(); contacts.Clear();
-			prefabs.Clear(); Errors.Clear();
+			prefabs.Clear(); Errors.Clear(); watched.Clear();
 			Time.time = 0; Time.timeScale = 1; stayClock = 0;
 			loadedLevel = 0; pendingLevel = null; quitRequested = false; selected = null; building = false;
 			Input.keyDown = null;

@@ -28,7 +28,6 @@ namespace UnityEngine
 		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static bool operator ==(Vector3 a, Vector3 b) => (a - b).magnitude < 1e-5f;
 		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 		public override bool Equals(object o) => o is Vector3 v && this == v;
@@ -48,8 +47,8 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center, size;
-		public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
+		internal Vector3 center, size;
+		internal Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
 		public bool Intersects(Bounds bounds)
 		{
 			bool Overlap(float c1, float s1, float c2, float s2) => Math.Abs(c1 - c2) <= (Math.Abs(s1) + Math.Abs(s2)) / 2;

@@ -81,8 +81,8 @@ namespace UnityEngine
 		}
 
 		public Transform transform => (Transform)components[0];
-		public bool activeSelf => activeSelf_;
-		public bool activeInHierarchy => activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		internal bool activeSelf => activeSelf_;
+		internal bool activeInHierarchy => activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
 		public void SetActive(bool value)
 		{

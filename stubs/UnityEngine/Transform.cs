@@ -10,9 +10,20 @@ namespace UnityEngine
 	{
 		internal Transform parent_;
 		internal readonly List<Transform> children = new List<Transform>();
-		public Vector3 localPosition;
+		Vector3 local;
+
+		public Vector3 localPosition
+		{
+			get => local;
+			set
+			{
+				if (Engine.watched.Contains(gameObject) && !Engine.tweening && (value - local).magnitude > 0.01f)
+					Engine.Log(name + " moves to " + value);
+				local = value;
+			}
+		}
 		public Vector3 localScale = new Vector3(1, 1, 1);
-		public Vector3 localEulerAngles;
+		internal Vector3 localEulerAngles;
 
 		public Transform parent
 		{
@@ -36,7 +47,7 @@ namespace UnityEngine
 
 		internal Transform root => parent_ == null ? this : parent_.root;
 
-		public Vector3 lossyScale => parent_ == null ? localScale : Vector3.Scale(parent_.lossyScale, localScale);
+		internal Vector3 lossyScale => parent_ == null ? localScale : Vector3.Scale(parent_.lossyScale, localScale);
 
 		public Vector3 position
 		{

@@ -11,7 +11,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, easeInBack, easeOutBack, easeInOutBack, easeOutElastic, easeInElastic, easeOutExpo }
+	public enum EaseType { linear, easeInBack, easeOutBack, easeInOutBack, easeOutElastic, easeInElastic }
 	public enum LoopType { none, loop, pingPong }
 
 	enum Kind { Move, Scale, Rotate, RotateBy, RotateFrom, Punch, Shake }
@@ -20,7 +20,7 @@ public class iTween : MonoBehaviour
 	Hashtable args;
 	bool isLocal, begun, paused, stopped, reverse;
 	float delay, duration, percentage;
-	EaseType ease = EaseType.easeOutExpo;
+	EaseType? ease;
 	LoopType loop;
 	Vector3 from, to;
 	Vector3[] path;
@@ -133,7 +133,9 @@ public class iTween : MonoBehaviour
 			Begin();
 		}
 		percentage = duration <= 0 ? 1 : Math.Min(1, percentage + Time.deltaTime / duration);
-		Apply(reverse ? 1 - percentage : percentage);
+		Engine.tweening = true;
+		try { Apply(reverse ? 1 - percentage : percentage); }
+		finally { Engine.tweening = false; }
 		if (percentage < 1) return;
 		Complete();
 	}
@@ -172,6 +174,7 @@ public class iTween : MonoBehaviour
 		{
 			stopped = true;
 			Destroy(this);
+			if (kind == Kind.Move && Engine.watched.Contains(gameObject)) Engine.Log(gameObject.name + " moves to " + transform.localPosition);
 		}
 		else
 		{
@@ -188,7 +191,8 @@ public class iTween : MonoBehaviour
 		return amplitude * MathF.Pow(2, -10 * value) * MathF.Sin(value * 2 * MathF.PI / period);
 	}
 
-	static float Ease(EaseType type, float t)
+	/// <summary>iTween's default easing, where a call names none, is easeOutExpo.</summary>
+	static float Ease(EaseType? type, float t)
 	{
 		const float s = 1.70158f, p = 0.3f;
 		switch (type)
