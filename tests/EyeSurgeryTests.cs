@@ -74,6 +74,7 @@ public class EyeSurgeryTests
 		Assert.True(game.Logged("ad banner 0") && game.Logged("ad interstitial 1"));
 		game.Run("click Level2 SelectionScene.levelSelected Level2");
 		Assert.Equal(2, game.Scene);
+		Assert.Equal(2, GameManager.Instance.selectedLevel);
 	}
 
 	[Fact]

@@ -39,6 +39,32 @@ public class GameplayTests
 		Assert.Empty(Engine.Errors);
 	}
 
+	[Theory]
+	[InlineData("button1", 6)]
+	[InlineData("button2", 7)]
+	[InlineData("button3", 8)]
+	public void DayEndButtonsLoadWhatTheySay(string button, int scene)
+	{
+		var game = CashierDay.Open(5, 1, CashierDay.AllRacks.Append(("AUTOSERV_QTY", 9)).ToArray());
+		int customers = int.Parse(game.Look("CharactersCount", "text").Split('/')[1]);
+		for (int c = 0; c < customers; c++) game.Run("click helpDesk LevelManagerScript.automaticallyDealCustomer", "wait 2");
+		game.Run("wait 5");
+		Assert.Equal(6, game.Prefs()["CURRENT_LEVEL"]);
+		game.Run("click " + button + " DialogScript." + button + "Pressed");
+		Assert.Equal(scene, game.Scene);
+	}
+
+	[Fact]
+	public void TheLastDayStaysTheLastAndOffersNoNext()
+	{
+		var game = CashierDay.Open(20, 1, CashierDay.AllRacks.Append(("AUTOSERV_QTY", 9)).ToArray());
+		int customers = int.Parse(game.Look("CharactersCount", "text").Split('/')[1]);
+		for (int c = 0; c < customers; c++) game.Run("click helpDesk LevelManagerScript.automaticallyDealCustomer", "wait 2");
+		game.Run("wait 5");
+		Assert.Equal(20, game.Prefs()["CURRENT_LEVEL"]);
+		Assert.Equal("false", game.Look("button3", "active"));
+	}
+
 	[Fact]
 	public void TutorialKeypadTakesOnlyTheExpectedKeyAndPatienceStandsStill()
 	{
@@ -142,9 +168,7 @@ public class GameplayTests
 		// The video's reward resumes the game; the customer has no patience left, so it ends again.
 		Assert.Contains(said, l => l.Contains("sound GP"));
 		Assert.Equal(2, game.Count("ad interstitial 5"));
-		game.Run("click button3 DialogScript.button3Pressed");
-		Assert.Equal(7, game.Scene);
-		game.Run("click GameDialog LevelManagerScript.mainMenuOnly");
+		game.Run("click button1 DialogScript.button1Pressed");
 		Assert.Equal(0, game.Scene);
 	}
 
