@@ -35,7 +35,10 @@ public class GamePlayer
 			case "click": Click(rest); break;
 			case "drag": Drag(rest); return;
 			case "add": AddScript(rest); break;
-			case "key": Engine.SetKeyDown(KeyCode.Escape); break;
+			case "key":
+				if (rest.FirstOrDefault() != "escape") { Say("unknown key " + Join(rest)); return; }
+				Engine.SetKeyDown(KeyCode.Escape);
+				break;
 			case "wait": Frames((int)Math.Round(float.Parse(rest[0], CultureInfo.InvariantCulture) / Engine.FrameTime)); return;
 			case "look": Look(Join(rest)); return;
 			case "prefs": foreach (var kv in Engine.Prefs()) Say("pref " + kv.Key + "=" + kv.Value); return;
