@@ -127,7 +127,7 @@ public class GamePlayer
 	static void Guard(object handler, Action call)
 	{
 		try { call(); }
-		catch (Exception e) { Engine.Errors.Add(handler.GetType().Name + ": " + e.Message); Engine.Log("error " + handler.GetType().Name + ": " + e.GetType().Name + ": " + e.Message); }
+		catch (Exception e) { Engine.Error(handler, "pointer", e); }
 	}
 
 	void Drag(string[] words)

@@ -60,7 +60,8 @@ namespace UnityEngine
 
 		internal static void Debug(string message) { if (Verbose) Log("debug " + message); }
 
-		static void Error(object script, string callback, Exception e)
+		/// <summary>Logs an exception of a script's callback, as Unity does, and keeps it in Errors.</summary>
+		public static void Error(object script, string callback, Exception e)
 		{
 			while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
 			var line = script.GetType().Name + "." + callback + ": " + e.GetType().Name + ": " + e.Message;
@@ -222,9 +223,9 @@ namespace UnityEngine
 
 		// ---- scene building ----
 
-		public static void BeginBuild() => building = true;
+		static void BeginBuild() => building = true;
 
-		public static void EndBuild()
+		static void EndBuild()
 		{
 			building = false;
 			foreach (var mb in Behaviours())
