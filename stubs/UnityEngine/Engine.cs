@@ -115,8 +115,7 @@ namespace UnityEngine
 
 		public static IEnumerable<T> FindAll<T>() => Objects.ToList().SelectMany(o => o.components.OfType<T>()).ToList();
 
-		internal static IEnumerable<MonoBehaviour> Behaviours() =>
-			Objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList());
+		internal static IEnumerable<MonoBehaviour> Behaviours() => FindAll<MonoBehaviour>();
 
 		// ---- components ----
 
@@ -191,18 +190,8 @@ namespace UnityEngine
 
 		// ---- activation ----
 
-		internal static HashSet<MonoBehaviour> ActiveBehaviours(GameObject go)
-		{
-			var set = new HashSet<MonoBehaviour>();
-			void Walk(GameObject g)
-			{
-				if (!g.activeInHierarchy) return;
-				foreach (var mb in g.components.OfType<MonoBehaviour>()) set.Add(mb);
-				foreach (var ch in g.transform.children) Walk(ch.gameObject);
-			}
-			Walk(go);
-			return set;
-		}
+		internal static HashSet<MonoBehaviour> ActiveBehaviours(GameObject go) =>
+			new HashSet<MonoBehaviour>(go.GetComponentsInChildren<MonoBehaviour>());
 
 		internal static void ActivationChanged(GameObject go, HashSet<MonoBehaviour> before)
 		{
@@ -404,10 +393,7 @@ namespace UnityEngine
 		/// <summary>The dropped object and each of its descendants touch the target.</summary>
 		public static void BeginContact(GameObject dropped, GameObject target)
 		{
-			var all = new List<GameObject>();
-			void Walk(GameObject g) { if (!g.activeInHierarchy) return; all.Add(g); foreach (var ch in g.transform.children.ToList()) Walk(ch.gameObject); }
-			Walk(dropped);
-			foreach (var d in all)
+			foreach (var d in dropped.GetComponentsInChildren<Transform>().Select(t => t.gameObject))
 			{
 				if (d == target || !target.Alive || !d.Alive) continue;
 				var a = target.GetComponent<Collider>();
