@@ -120,7 +120,8 @@ public class MainMenuScript : MonoBehaviour
 	public void continueBtnPressed()
 	{
 		GameManager.Instance.comingFromScene = GameManager.SceneName.MainMenu;
-		Application.LoadLevel (1);
+		GameManager.Instance.selectedLevel = PlayerPrefs.GetInt (AppConstants.PREF_CURRENT_LEVEL);
+		Application.LoadLevel ((int)Scene.ScenesName.Gameplay);
 
 		ConsoliAds.Instance.LogScreen ("Play Button Clicked");
 

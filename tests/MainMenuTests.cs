@@ -69,8 +69,20 @@ public class MainMenuTests
 	public void ContinueAndStoreLoadTheirScenes()
 	{
 		var game = new PlayerSession();
-		game.Run("click MainMenu MainMenuScript.continueBtnPressed");
-		Assert.Equal(1, game.Scene);
+		// Only Play marks the first start as past; without it a later start seeds day 1 again.
+		game.Run("click MainMenu MainMenuScript.playBtnPressed", "click SelectionScene SelectionScene.mainMenuBtnPressed");
+		game.Run("click MainMenu MainMenuScript.continueBtnPressed", "wait 1.2");
+		Assert.Equal((int)Scene.ScenesName.Gameplay, game.Scene);
+		Assert.StartsWith("First Day", game.Look("writtenText", "text"));
+		game.Run("click closeBtn DialogScript.closeBtnPressed");
+		CashierDay.Serve(game);
+		CashierDay.Serve(game);
+		game.Run("wait 4");
+		game = game.Restart();
+		game.Run("click MainMenu MainMenuScript.continueBtnPressed", "wait 1.2");
+		Assert.Equal(2, GameManager.Instance.selectedLevel);
+		Assert.DoesNotContain("First Day", game.Look("writtenText", "text"));
+		Assert.Empty(Engine.Errors);
 		game.Run("load 0", "click storeBtn MainMenuScript.storeButtonPressed");
 		Assert.Equal((int)Scene.ScenesName.Store, game.Scene);
 	}
