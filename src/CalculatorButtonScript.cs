@@ -39,9 +39,9 @@ public class CalculatorButtonScript : MonoBehaviour
         if (calculatorScript.isTutorialMode() == true)
         {
             string tutorialIndex = (calculatorScript.getCurrentIndexOfPrice()).ToString();
-            // Also refused once the current price is already in the sequence, so extra presses add
+            // Also refused once the current price has been keyed in full, so extra presses add
             // nothing.
-            if (value.ToString() == tutorialIndex && calculatorScript.tutorialSequence.Contains(calculatorScript.getCurrentItemPrice())==false) 
+            if (value.ToString() == tutorialIndex && calculatorScript.tutorialSequence.Contains(calculatorScript.getFirstItemPriceString() + calculatorScript.getCurrentItemPrice())==false) 
             {
                 print("show value in tutorial check");
                 calculatorScript.tutorialSequence += tutorialIndex;

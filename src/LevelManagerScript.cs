@@ -1995,6 +1995,7 @@ public class LevelManagerScript : MonoBehaviour
 		}
 		
 		public void InCaseOfCake() {
+			GameManager.Instance.isItemValueEntered = false;
 			iTween.MoveTo (GameObject.Find ("btnLeft"), iTween.Hash ("y", -37f, "delay", 0.1f, "Time", 0.4f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("btnRight"), iTween.Hash ("y", -37f, "delay", 0.1f, "Time", 0.4f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("CakeTopping"), iTween.Hash ("x", 0f, "y", 819f, "Time", 1.0f, "easetype", iTween.EaseType.easeInElastic));
@@ -2395,10 +2396,11 @@ public class LevelManagerScript : MonoBehaviour
 		public void resumeAfterRewardedAd ()
 		{
 			ConsoliAds.onRewardedVideoAdCompletedEvent -= resumeAfterRewardedAd;
+			GameObject.Find ("GameDialog").transform.localPosition = new Vector2 (-1600f, 0f);
 			UnityEngine.GameObject.Find ("GP").GetComponent<AudioSource>().Play ();
 				enableGameplay (true);
-				// The reward is written straight to the saved coins, not to
-				// GameManager.coinsEarned.
+				customers [currentCustomer].resetPatienceBar (true);
+				GameManager.Instance.coinsEarned += 100;
 				PlayerPrefs.SetInt ("COINS_EARNED", PlayerPrefs.GetInt ("COINS_EARNED") + 100);
 		}
 		

@@ -68,17 +68,22 @@ public class GameplayTests
 	[Fact]
 	public void TutorialKeypadTakesOnlyTheExpectedKeyAndPatienceStandsStill()
 	{
-		var game = CashierDay.Open(1);
+		// Seed 3 orders 17.5 then 17: the second price is part of what was keyed before.
+		var game = CashierDay.Open(1, 3);
 		var bar = game.Look("PatienceBar#1", "scale");
 		game.Run("click closeBtn DialogScript.closeBtnPressed", "click orderItem", "wait 1.2");
-		var price = game.Look("price", "text");
-		char wrong = "0123456789".First(c => c != price[0]);
-		game.Run("click " + wrong + " CalculatorButtonScript.buttonPressed");
+		game.Run("click 2 CalculatorButtonScript.buttonPressed");
 		Assert.Equal("", game.Look("calcDisplay", "text"));
-		CashierPlay.Type(game, price);
-		Assert.Equal(price, game.Look("calcDisplay", "text"));
+		CashierPlay.Type(game, "17.5");
+		Assert.Equal("17.5", game.Look("calcDisplay", "text"));
 		game.Run("wait 5");
 		Assert.Equal(bar, game.Look("PatienceBar#1", "scale"));
+		game.Run("click add CalculatorButtonScript.addButtonPressed", "click orderItem", "wait 1", "click orderItem", "wait 1.2");
+		Assert.Equal("17", game.Look("price", "text"));
+		CashierPlay.Type(game, "17");
+		Assert.Equal("17", game.Look("calcDisplay", "text"));
+		game.Run("click add CalculatorButtonScript.addButtonPressed", "click orderItem", "wait 1");
+		Assert.Equal("on", game.Look("paymentBtn", "button"));
 	}
 
 	[Fact]
@@ -165,9 +170,16 @@ public class GameplayTests
 		Assert.Equal(300, game.Prefs()["COINS_EARNED"]);
 		var said = game.Run("click button2 DialogScript.button2Pressed");
 		Assert.Contains(said, l => l.Contains("ad rewarded video 1"));
-		// The video's reward resumes the game; the customer has no patience left, so it ends again.
-		Assert.Contains(said, l => l.Contains("sound GP"));
-		Assert.Equal(2, game.Count("ad interstitial 5"));
+		Assert.Equal(400, game.Prefs()["COINS_EARNED"]);
+		var bar = game.Look("PatienceBar#2", "scale");
+		game.Run("wait 5");
+		Assert.Equal(Hidden, game.Look("GameDialog", "position"));
+		Assert.NotEqual(bar, game.Look("PatienceBar#2", "scale"));
+		Assert.Equal(1, game.Count("ad interstitial 5"));
+		// The refilled patience runs out again: the next game over keeps the reward.
+		game.Run("wait 62");
+		Assert.Equal(Shown, game.Look("GameDialog", "position"));
+		Assert.Equal(400, game.Prefs()["COINS_EARNED"]);
 		game.Run("click button1 DialogScript.button1Pressed");
 		Assert.Equal(0, game.Scene);
 	}
