@@ -108,7 +108,7 @@ public class GamePlayer
 		if (type == null || parts.Length != 2) { Say("no script " + rest[0]); return; }
 		var script = (object)Engine.Existing(go, type) ?? Engine.FindAll<Component>().FirstOrDefault(c => type.IsInstanceOfType(c));
 		if (script == null) { Say("no " + parts[0] + " in the scene"); return; }
-		var method = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+		var method = type.GetMethods(BindingFlags.Instance | BindingFlags.Public)
 			.FirstOrDefault(m => m.Name == parts[1] && m.GetParameters().Length == rest.Length - 1);
 		if (method == null) { Say("no method " + rest[0]); return; }
 		var args = method.GetParameters().Select((p, i) => Arg(p.ParameterType, rest[i + 1])).ToArray();

@@ -22,7 +22,6 @@ public class StoreItemBO
 	bool consumable;
 
 	public void setitemName(string itemName) { this.itemName = itemName; }
-	public string getitemName() { return itemName; }
 
 	public void setItemImageName(string itemImageName) { this.itemImageName = itemImageName; }
 	public string getItemImageName() { return itemImageName; }
@@ -37,7 +36,6 @@ public class StoreItemBO
 	public string getPreferenceKey() { return preferenceKey; }
 
 	public void setItemPrice(int itemPrice) { this.itemPrice = itemPrice; }
-	public int getItemPrice() { return itemPrice; }
 
 	public void setConsumable(bool consumable) { this.consumable = consumable; }
 	public bool isConsumable() { return consumable; }
