@@ -24,9 +24,7 @@ public class ResidueTests
 		game.Run("click CakeTopping CakeTopping.btnDone", "wait 2");
 		Assert.Equal("(0, 819, 0)", game.Look("CakeTopping", "position"));
 		Assert.Contains("Image=disabled", game.Run("look orderItem#1")[0]);
-		game.Run("click orderItem", "wait 1.2");
-		CashierPlay.Type(game, game.Look("price", "text"));
-		game.Run("click add CalculatorButtonScript.addButtonPressed", "click orderItem", "wait 1");
+		CashierPlay.PackOrder(game);
 		Assert.Contains("Image=disabled", game.Run("look orderItem#2")[0]);
 		Assert.Equal("on", game.Look("paymentBtn", "button"));
 	}
