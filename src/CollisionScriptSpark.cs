@@ -39,7 +39,9 @@ public class CollisionScriptSpark : MonoBehaviour {
 			Debug.Log (count);
 			iTween.Resume (this.gameObject);
 			iTween.ScaleTo(this.gameObject,iTween.Hash("x",4f ,"y",4f , "easetype", iTween.EaseType.linear,"time",0.2f,"loopType",iTween.LoopType.pingPong));
-			if (count > 100) {
+			// Only the step that reaches 101 pops the pimple: the Destroy below waits for the end of
+			// the frame, and more steps may run before then.
+			if (count == 101) {
 				// The counter is static, so it persists between pimples, and the eye test starts
 				// only when it reaches exactly 3.
 				levelManagerEyeSurgryEp3.pimpleCounter++;
@@ -60,6 +62,7 @@ public class CollisionScriptSpark : MonoBehaviour {
 		// Leaving the pimple resets its progress to zero; this runs for any collider, not only the
 		// spark.
 		count = 0;
+		if (other.gameObject.GetComponentInParent<Animator>() != null)
 		other.gameObject.GetComponentInParent<Animator>().enabled = false ;
 		iTween.Pause (this.gameObject);
 

@@ -51,15 +51,13 @@ public class IEventSystemItemDrag : MonoBehaviour, IPointerDownHandler, IDragHan
 	{
 	    if (moveBackToOrigin)
 	    {
-			// The loop only ends when localPosition equals _startPosition. With
-			// _CustomStartPosition set, the item lerps toward that point instead, so the check may
-			// never match and ObjectBackToOrigin may never fire.
-			if (this.transform.localPosition != _startPosition)
+			// The loop ends when localPosition reaches the point it lerps toward: _CustomStartPosition
+			// when set, else _startPosition; then ObjectBackToOrigin fires.
+			if (this.transform.localPosition != (_CustomStartPosition != null ? _CustomStartPosition.localPosition : _startPosition))
 		    {
 			    float interplate = MoveBackSpeed*Time.deltaTime;
-			    // interplateValue grows by MoveBackSpeed times deltaTime and is never reset. At
-			    // speed 1 the clamped t reaches 1 about one second after the first release, so
-			    // later returns snap back almost at once.
+			    // interplateValue grows by MoveBackSpeed times deltaTime from 0 at each release, so
+			    // every return glides back at the same pace.
 			    interplateValue += interplate;
 			    if (_CustomStartPosition != null)
 			    {
@@ -161,6 +159,7 @@ public class IEventSystemItemDrag : MonoBehaviour, IPointerDownHandler, IDragHan
 	   if (ReturnToOrigin)
 	   {
 		   moveBackToOrigin = true;
+		   interplateValue = 0;
 	   }
 	   else
 	   {

@@ -25,9 +25,8 @@ public class MoveHand : MonoBehaviour {
     }
     void startMovement()
     {
-        // Target uses EndAt's local position as MoveTo's world coordinates; oncomplete moveBack
-        // restarts the loop forever.
-        iTween.MoveTo(gameObject, iTween.Hash("x", EndAt.transform.localPosition.x, "y", EndAt.transform.localPosition.y, "easeType", iTween.EaseType.linear, "time", 2.5f, "oncomplete", "moveBack", "oncompletetarget", transform.gameObject));
+        // Moves to EndAt's world position; oncomplete moveBack restarts the loop forever.
+        iTween.MoveTo(gameObject, iTween.Hash("x", EndAt.transform.position.x, "y", EndAt.transform.position.y, "easeType", iTween.EaseType.linear, "time", 2.5f, "oncomplete", "moveBack", "oncompletetarget", transform.gameObject));
     }
 	void Update () {
 	

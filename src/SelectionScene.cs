@@ -37,8 +37,8 @@ public class SelectionScene : MonoBehaviour
 	#region PRIVATE_METHODS
 	private void initializeUI()
 	{
-		// An unset CURRENT_LEVEL reads as 0, and every level above the stored value is locked.
-		unlockLevels = PlayerPrefs.GetInt ("CURRENT_LEVEL");
+		// An unset CURRENT_LEVEL reads as 1, and every level above the stored value is locked.
+		unlockLevels = PlayerPrefs.GetInt ("CURRENT_LEVEL", 1);
 
 		print ("levelssssssss"+ unlockLevels);
 

@@ -171,7 +171,7 @@ public class levelManagerEyeSurgry : MonoBehaviour
     {    
         toolParticals.transform.GetChild(moveToolCounter).gameObject.GetComponent<ParticleSystem>().Play();
         moveToolCounter++;
-        iTween.MoveTo(tools, iTween.Hash( "x",tools.transform.localPosition.x-250, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
+        iTween.MoveTo(tools, iTween.Hash( "x",tools.transform.localPosition.x-250, "islocal", true, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
         // Turns eye detection back on so the newly unlocked tool can register on each eye.
         GameObject.Find("rightDetection").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("leftDetection").GetComponent<BoxCollider>().enabled = true;

@@ -141,7 +141,7 @@ public class levelManagerEyeSurgryEp1 : MonoBehaviour {
 		moveToolCounter++;
 			// Moves relative to the current x, so every call shifts the tool strip a further 250
 			// units left; extra calls drift it off screen.
-			iTween.MoveTo (tools, iTween.Hash ("x", tools.transform.localPosition.x - 250, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
+			iTween.MoveTo (tools, iTween.Hash ("x", tools.transform.localPosition.x - 250, "islocal", true, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
 			GameObject.Find ("rightDetection").GetComponent<BoxCollider> ().enabled = true;
 			GameObject.Find ("leftDetection").GetComponent<BoxCollider> ().enabled = true;
 	}

@@ -169,7 +169,7 @@ public class levelManagerEyeSurgryEp3 : MonoBehaviour {
 	public void moveTools(){
 		toolParticals.transform.GetChild(moveToolCounter).gameObject.GetComponent<ParticleSystem>().Play();
 		moveToolCounter++;
-		iTween.MoveTo(tools, iTween.Hash ("x",tools.transform.localPosition.x -250f , "time", 1f, "easetype",iTween.EaseType.easeOutElastic));
+		iTween.MoveTo(tools, iTween.Hash ("x",tools.transform.localPosition.x -250f , "islocal", true, "time", 1f, "easetype",iTween.EaseType.easeOutElastic));
 		GameObject.Find("rightDetection").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find("leftDetection").GetComponent<BoxCollider> ().enabled = true;
 	}

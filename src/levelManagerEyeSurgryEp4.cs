@@ -115,7 +115,7 @@ public class levelManagerEyeSurgryEp4 : MonoBehaviour {
         moveToolCounter++;
         // Relative to the current x, so every extra call shifts the strip further; calling it
         // twice for one step skips a tool.
-        iTween.MoveTo(tools, iTween.Hash("x", tools.transform.localPosition.x - 250, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
+        iTween.MoveTo(tools, iTween.Hash("x", tools.transform.localPosition.x - 250, "islocal", true, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
         // Both eye colliders are re-enabled for each new tool so the next drag can hit either eye.
         GameObject.Find("rightDetection").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("leftDetection").GetComponent<BoxCollider>().enabled = true;

@@ -144,7 +144,7 @@ public class levelManagerEyeSurgryEp5 : MonoBehaviour {
         (toolParticals.transform.GetChild(moveToolCounter).gameObject).GetComponent<ParticleSystem>().Play();
         moveToolCounter++;
 
-        iTween.MoveTo(tools, iTween.Hash("x", tools.transform.localPosition.x - 250f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
+        iTween.MoveTo(tools, iTween.Hash("x", tools.transform.localPosition.x - 250f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
         // Turns the eye drop zones back on for the next tool.
         GameObject.Find("rightDetection").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("leftDetection").GetComponent<BoxCollider>().enabled = true;

@@ -133,13 +133,14 @@ public class ComponentTests
 	[Fact]
 	public void MoveHandGoesFromStartToEndAndAgain()
 	{
-		var game = Added("hand MoveHand StartFrom=GameDialog EndAt=MainMenu");
+		// button1 sits at the dialog's origin, so its world position is the dialog's (-1600, 0).
+		var game = Added("hand MoveHand StartFrom=MainMenu EndAt=button1");
 		game.Run("click hand MoveHand.moveForward");
-		Near("(-1589.33, 0, 0)", game.Look("hand", "position"));
+		Near("(-10.67, 0, 0)", game.Look("hand", "position"));
 		game.Run("wait 1.25");
-		Near("(-789.33, 0, 0)", game.Look("hand", "position"));
+		Near("(-810.67, 0, 0)", game.Look("hand", "position"));
 		game.Run("wait 1.25");
-		Near("(-1600, 0, 0)", game.Look("hand", "position"), 11);
+		Near("(0, 0, 0)", game.Look("hand", "position"), 11);
 	}
 
 	[Fact]

@@ -161,6 +161,21 @@ public class EyeSurgeryTests
 	}
 
 	[Fact]
+	public void ToolDroppedAwayGlidesBackEachTime()
+	{
+		var game = Open(1, 1);
+		game.Run("drag skathoScope hearBeatDetector", "wait 5.5");
+		float X() => float.Parse(game.Look("sessor1", "position").Trim('(').Split(',')[0]);
+		for (int drop = 1; drop <= 2; drop++)
+		{
+			game.Run("drag sessor1 plate", "wait 0.1");
+			Assert.True(X() < -100, "drop " + drop + " snapped back");
+			game.Run("wait 1");
+			Assert.True(X() > -1, "drop " + drop + " did not come back");
+		}
+	}
+
+	[Fact]
 	public void LashesBeforeTheFifthKeepThePlateInAndTheDropperLocked()
 	{
 		var game = Open(1, 1);

@@ -32,9 +32,7 @@ namespace Z
 			set
 			{
 				_shouldMoveBack = value;
-				// The setter always turns ReturnToOrigin off, whatever value is assigned, so the
-				// glide back stays off after any assignment.
-				_dragComponent.ReturnToOrigin = false;
+				_dragComponent.ReturnToOrigin = value;
 			}
 		}
 
@@ -66,13 +64,21 @@ namespace Z
 
 		void OnEnable()
 		{
-		    // Handlers are added on every enable and never removed, so each disable and enable
-		    // cycle adds another copy and every event then fires once more.
+		    // Handlers are added on every enable and removed on every disable, so each event fires
+		    // once however often the object is disabled and enabled.
 		    _dragComponent.PointerStart += PointerStart;
 		    _dragComponent.PointerDragged += PointerDragged;
 		    _dragComponent.PointerReleased += PointerReleased;
 		    _dragComponent.ObjectBackToOrigin += ObjectBackToOrigin;
 
+		}
+
+		void OnDisable()
+		{
+		    _dragComponent.PointerStart -= PointerStart;
+		    _dragComponent.PointerDragged -= PointerDragged;
+		    _dragComponent.PointerReleased -= PointerReleased;
+		    _dragComponent.ObjectBackToOrigin -= ObjectBackToOrigin;
 		}
 			
 
