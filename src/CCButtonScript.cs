@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Globalization;
 
 public class CCButtonScript : MonoBehaviour {
 
@@ -31,7 +32,7 @@ display.GetComponent<Text>().text += value;
 
 public void enterBtnPressed()
 {
-    float totalEnteredInCC = float.Parse(display.GetComponent<Text>().text);
+    float totalEnteredInCC = float.Parse(display.GetComponent<Text>().text, CultureInfo.InvariantCulture);
     Debug.Log("Total entered***"+(int)totalEnteredInCC);
     Debug.Log("Total bill***"+(int) GameManager.Instance.totalBill);
     // Both sides are truncated to int, so only whole units are checked: entering 12.99 matches a

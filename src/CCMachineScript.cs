@@ -42,8 +42,11 @@ public class CCMachineScript : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		// Until this runs, a second after a correct entry, clicking the slip does not call
-		// moveReciept.
+		// moveReciept. The slip keeps one MoveItemScript and one listener, however often a
+		// correct price is entered.
+		if (GameObject.Find("POSbillSlip").GetComponent<MoveItemScript>() == null)
 		GameObject.Find("POSbillSlip").AddComponent<MoveItemScript>();
+		GameObject.Find("POSbillSlip").GetComponent<Button>().onClick.RemoveAllListeners();
 		GameObject.Find("POSbillSlip").GetComponent<Button>().onClick.AddListener(()=>
         {
             GameObject.Find("POSbillSlip").GetComponent<MoveItemScript>().moveReciept(GameObject.Find("Col_Return"),false);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Globalization;
 
 public class CalculatorButtonScript : MonoBehaviour 
 {
@@ -74,7 +75,7 @@ public class CalculatorButtonScript : MonoBehaviour
                 calculatorScript.paymentIndex++;
                 calculatorScript.continueTutorial(calculatorScript.getCurrentIndexOfPayment(calculatorScript.paymentIndex).ToString());
                  
-            }else if(value.ToString() == paymentTutorialIndex)
+            }else if(value.ToString() == paymentTutorialIndex && calculatorScript.paymentIndex > 0)
             {
                 // The second payment digit must follow the first, then the hint moves to Total. So
                 // this path handles two-digit payments, e.g. "1" then "0" for 10.
@@ -126,7 +127,9 @@ public class CalculatorButtonScript : MonoBehaviour
         // One add per item: blocked once the price is entered or the customer has paid.
         if (GameManager.Instance.isCustomerPmtReceived == false && GameManager.Instance.isItemValueEntered == false) 
 		{
-			float enteredValue = float.Parse (display.GetComponent<Text> ().text);
+			// An empty display (a refused tutorial key) reads as 0, a wrong price.
+			float enteredValue;
+			float.TryParse (display.GetComponent<Text> ().text, NumberStyles.Float, CultureInfo.InvariantCulture, out enteredValue);
 			float correctPrice = levelMgrScript.getCurrentItemPrice ();
 			// This is an exact float comparison, so "2.50" and "2.5" both match 2.5. Any other
 			// value shows the correct-price hint.
@@ -199,7 +202,7 @@ public class CalculatorButtonScript : MonoBehaviour
         if (calculator.GetComponent<CalculatorScript>().isReceiveCashPressed == true)
         {
 			GameObject.Find("Pointinghand").GetComponent<Image>().enabled = false;	
-			float enteredValue = float.Parse (display.GetComponent<Text> ().text);
+			float enteredValue = float.Parse (display.GetComponent<Text> ().text, CultureInfo.InvariantCulture);
 			Debug.Log("Recieved Cash ***"+enteredValue);
 			Debug.Log("Payment by customer**"+GameManager.Instance.paymentByCustomer);
 			if(enteredValue == GameManager.Instance.paymentByCustomer)
@@ -213,9 +216,10 @@ public class CalculatorButtonScript : MonoBehaviour
 				calculatorScript.HideEnterTotal();
 				calculatorScript.HideEnterCorrectPrice();
 				// Change is rounded up to 0.1: paid 10 on a bill of 3.75 gives 6.25, and
-				// Ceil(62.5) = 63, shown as 6.3.
+				// Ceil(62.5) = 63, shown as 6.3. It is first rounded to whole cents, so that float
+				// error does not turn 40 - 34.3 into 5.8.
 				GameManager.Instance.balance = enteredValue - GameManager.Instance.totalBill;
-				GameManager.Instance.balance = Mathf.Ceil (GameManager.Instance.balance * 10f) / 10f;
+				GameManager.Instance.balance = Mathf.Ceil (Mathf.Round (GameManager.Instance.balance * 100f) / 10f) / 10f;
 				display.GetComponent<Text> ().text = GameManager.Instance.balance.ToString ();
 				levelMgrScript.correctAmountEntered ();
 				// The drawer becomes clickable only once the exact cash amount is entered.

@@ -104,12 +104,11 @@ public class CashRegisterScript : MonoBehaviour
             return;
         }
         GameObject.Find("Col_Return").GetComponent<Image>().enabled = true;
-        // Float subtraction builds up rounding error. After the coin loops a leftover just under
-        // 0.01 can remain in balance without producing a coin. Example: 0.3 − 0.2 − 0.1 may not
-        // land on exactly 0.
+        // Each subtraction is rounded to whole cents, so float error cannot leave a leftover just
+        // under a coin's value: 5.7 gives five 1s, a 50-cent and a 20-cent piece.
         while (GameManager.Instance.balance >= 10)
         {
-            GameManager.Instance.balance -= 10;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 10) * 100f) / 100f;
             GameObject _10 = new GameObject("Return");
             // totalNotes counts every change object, but only the 10, 5-cent and 1-cent loops add
             // to ReturnNote. The two lists therefore differ whenever 1, 50-cent, 20-cent or
@@ -139,7 +138,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 1)
         {
-            GameManager.Instance.balance -= 1;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 1) * 100f) / 100f;
             GameObject _1 = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _1.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -163,7 +162,7 @@ public class CashRegisterScript : MonoBehaviour
         // use ButtonEffect.
         while (GameManager.Instance.balance >= 0.5f)
         {
-            GameManager.Instance.balance -= 0.5f;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.5f) * 100f) / 100f;
             GameObject _50cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _50cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -185,7 +184,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.2f)
         {
-            GameManager.Instance.balance -= 0.2f;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.2f) * 100f) / 100f;
             GameObject _20cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _20cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -206,7 +205,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.1f)
         {
-            GameManager.Instance.balance -= 0.1f;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.1f) * 100f) / 100f;
             GameObject _10cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _10cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -227,7 +226,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.05f)
         {
-            GameManager.Instance.balance -= 0.05f;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.05f) * 100f) / 100f;
             GameObject _5cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _5cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -249,7 +248,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.01f)
         {
-            GameManager.Instance.balance -= 0.01f;
+            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.01f) * 100f) / 100f;
             GameObject _1cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _1cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 

@@ -427,8 +427,8 @@ public class DialogScript : MonoBehaviour
 
             icon.transform.localPosition = new Vector2(115.0f, -35.9f);
             icon.transform.localScale = new Vector2(0.4f, 0.4f);
-            icon.GetComponent<Image>().SetNativeSize();
             icon.GetComponent<Image>().sprite = spriteHandler.getSprite("pos");
+            icon.GetComponent<Image>().SetNativeSize();
 
             bg.GetComponent<Image>().sprite = spriteHandler.getSprite("DialogBox_Large");
             closeBtn.transform.localPosition = new Vector2(171.0f, 146.0f);
@@ -729,7 +729,7 @@ public class DialogScript : MonoBehaviour
         {
             Debug.Log("Local coin counter" + localCoinCounter);
             localCoinCounter = localCoinCounter + 10;
-            texts.transform.GetChild(2).gameObject.GetComponent<Text>().text = (previouslyEarned + localCoinCounter).ToString("n1");
+            texts.transform.GetChild(2).gameObject.GetComponent<Text>().text = (previouslyEarned + Mathf.Min(localCoinCounter, earnedNow)).ToString("n1");
             StartCoroutine(totalCoinsCounter(previouslyEarned, earnedNow));
         }
         else

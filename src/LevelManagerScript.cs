@@ -2296,9 +2296,10 @@ public class LevelManagerScript : MonoBehaviour
                 isTutorial = false;
                 Destroy (GameObject.Find ("tutorialBG"));
                 }			
-				// This two-second wait leaves the coin count-up time to finish writing coinsEarned
-				// before it is saved below.
+				// This two-second wait, and then the wait for a count-up still running at a low frame
+				// rate, let the coin count-up finish writing coinsEarned before it is saved below.
 				yield return new WaitForSeconds (2);
+				while (localCoinCounter > 0) yield return null;
 				// Progress is saved only when currentLevel is within the 20 days.
 				if(currentLevel <= TOTAL_LEVELS)
 				{

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -74,6 +75,7 @@ public class GameplayTests
 		game.Run("click closeBtn DialogScript.closeBtnPressed", "click orderItem", "wait 1.2");
 		game.Run("click 2 CalculatorButtonScript.buttonPressed");
 		Assert.Equal("", game.Look("calcDisplay", "text"));
+		game.Run("click add CalculatorButtonScript.addButtonPressed");
 		CashierPlay.Type(game, "17.5");
 		Assert.Equal("17.5", game.Look("calcDisplay", "text"));
 		game.Run("wait 5");
@@ -84,6 +86,14 @@ public class GameplayTests
 		Assert.Equal("17", game.Look("calcDisplay", "text"));
 		game.Run("click add CalculatorButtonScript.addButtonPressed", "click orderItem", "wait 1");
 		Assert.Equal("on", game.Look("paymentBtn", "button"));
+		// The notes' first digit, keyed before the cash is taken in, is refused.
+		game.Run("click paymentBtn CashRegisterScript.paymentBtnPressed", "click 4 CalculatorButtonScript.buttonPressed");
+		Assert.Equal(new[] { "20", "10", "10" }, CashierPlay.Children(game, "CashTransaction"));
+		game.Run("click RecieveCash CalculatorButtonScript.recieveCash");
+		CashierPlay.Type(game, "40");
+		game.Run("click Total CalculatorButtonScript.totalBtn");
+		Assert.Equal("5.5", game.Look("calcDisplay", "text"));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
@@ -99,6 +109,24 @@ public class GameplayTests
 		CashierPlay.Type(game, price);
 		game.Run("click add CalculatorButtonScript.addButtonPressed");
 		Assert.Equal(price, game.Look("calcDisplay", "text"));
+	}
+
+	[Fact]
+	public void ChangeIsTheBalanceInTheFewestPieces()
+	{
+		// Seed 1 bills 34.3, paid with 40.
+		var game = CashierDay.Open(2);
+		CashierPlay.PackOrder(game);
+		game.Run("click paymentBtn CashRegisterScript.paymentBtnPressed", "click RecieveCash CalculatorButtonScript.recieveCash");
+		var notes = CashierPlay.Children(game, "CashTransaction");
+		CashierPlay.Type(game, "40");
+		game.Run("click Total CalculatorButtonScript.totalBtn");
+		Assert.Equal("5.7", game.Look("calcDisplay", "text"));
+		game.Run("click drawer LevelManagerScript.cashierDrawerPressed", "wait 0.6");
+		CashierPlay.TapAll(game, notes);
+		game.Run("wait 1");
+		// Five 1s, a 50-cent and a 20-cent piece.
+		Assert.Equal(7, CashierPlay.Children(game, "CashTransaction").Length);
 	}
 
 	[Fact]
@@ -124,9 +152,16 @@ public class GameplayTests
 		Assert.Equal("(0, 300, 0)", game.Look("EnterCorrectPrice", "position"));
 		game.Run("click Pos9 CCButtonScript.clear");
 		foreach (char ch in total.Split('.')[0]) game.Run("click Pos" + ch + " CCButtonScript.buttonPressed");
-		game.Run("click CCMachineObj CCButtonScript.enterBtnPressed", "wait 1.1", "click POSbillSlip", "wait 2");
+		// On a phone that writes decimals with a comma, the keypad's point still reads as one; the
+		// right price entered twice still serves the customer once.
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try { game.Run("click cc_decimal CCButtonScript.PointPressed", "click Pos5 CCButtonScript.buttonPressed", "click CCMachineObj CCButtonScript.enterBtnPressed", "click CCMachineObj CCButtonScript.enterBtnPressed"); }
+		finally { CultureInfo.CurrentCulture = culture; }
+		game.Run("wait 1.1", "click POSbillSlip", "wait 2");
 		Assert.Equal("1/2", game.Look("CharactersCount", "text"));
 		Assert.True(game.Logged("sound TILL RECEIPT"));
+		Assert.Equal(1, game.Count("sound Achievment_Earned"));
 	}
 
 	[Fact]

@@ -62,6 +62,8 @@ namespace UnityEngine
 	{
 		public static float Ceil(float f) => MathF.Ceiling(f);
 		public static float Clamp01(float value) => value < 0 ? 0 : value > 1 ? 1 : value;
+		public static float Round(float f) => MathF.Round(f);
+		public static int Min(int a, int b) => Math.Min(a, b);
 	}
 
 	public static class Random

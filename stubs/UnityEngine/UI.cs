@@ -43,6 +43,7 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction call) => listeners.Add(call);
+		public void RemoveAllListeners() => listeners.Clear();
 		internal void Invoke() { foreach (var l in listeners.ToArray()) l(); }
 		internal int Count => listeners.Count;
 	}
