@@ -50,7 +50,7 @@ public class dragHandler : MonoBehaviour, IBeginDragHandler,IDragHandler,IEndDra
 
     public void OnDrag(PointerEventData eventData)
     {
-        gameObject.GetComponent<RectTransform>().localPosition = new Vector2(eventData.position.x,eventData.position.y);
+        gameObject.GetComponent<RectTransform>().position = new Vector2(eventData.position.x,eventData.position.y);
     }
 
     public void OnEndDrag(PointerEventData eventData)
