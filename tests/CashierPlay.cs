@@ -33,16 +33,29 @@ public static class CashierPlay
 			for (int k = 1; k <= group.Count(); k++) game.Run("click " + group.Key + "#" + k);
 	}
 
-	public static void PayCash(PlayerSession game)
+	/// <summary>Takes the customer's notes in and keys their sum; the display then shows the change. Returns the notes.</summary>
+	public static string[] TakeCash(PlayerSession game)
 	{
 		game.Run("click paymentBtn CashRegisterScript.paymentBtnPressed", "click RecieveCash CalculatorButtonScript.recieveCash");
 		var notes = Children(game, "CashTransaction");
 		int given = notes.Sum(n => int.Parse(n, CultureInfo.InvariantCulture));
 		Type(game, given.ToString(CultureInfo.InvariantCulture));
-		game.Run("click Total CalculatorButtonScript.totalBtn", "click drawer LevelManagerScript.cashierDrawerPressed", "wait 0.6");
+		game.Run("click Total CalculatorButtonScript.totalBtn");
+		return notes;
+	}
+
+	/// <summary>Opens the drawer and puts the notes in; returns the change laid out.</summary>
+	public static string[] PutNotesAway(PlayerSession game, string[] notes)
+	{
+		game.Run("click drawer LevelManagerScript.cashierDrawerPressed", "wait 0.6");
 		TapAll(game, notes);
 		game.Run("wait 1");
-		TapAll(game, Children(game, "CashTransaction"));
+		return Children(game, "CashTransaction");
+	}
+
+	public static void PayCash(PlayerSession game)
+	{
+		TapAll(game, PutNotesAway(game, TakeCash(game)));
 		game.Run("wait 3", "click billSlip", "wait 1");
 	}
 }

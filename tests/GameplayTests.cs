@@ -117,16 +117,10 @@ public class GameplayTests
 		// Seed 1 bills 34.3, paid with 40.
 		var game = CashierDay.Open(2);
 		CashierPlay.PackOrder(game);
-		game.Run("click paymentBtn CashRegisterScript.paymentBtnPressed", "click RecieveCash CalculatorButtonScript.recieveCash");
-		var notes = CashierPlay.Children(game, "CashTransaction");
-		CashierPlay.Type(game, "40");
-		game.Run("click Total CalculatorButtonScript.totalBtn");
+		var notes = CashierPlay.TakeCash(game);
 		Assert.Equal("5.7", game.Look("calcDisplay", "text"));
-		game.Run("click drawer LevelManagerScript.cashierDrawerPressed", "wait 0.6");
-		CashierPlay.TapAll(game, notes);
-		game.Run("wait 1");
 		// Five 1s, a 50-cent and a 20-cent piece.
-		Assert.Equal(7, CashierPlay.Children(game, "CashTransaction").Length);
+		Assert.Equal(7, CashierPlay.PutNotesAway(game, notes).Length);
 	}
 
 	[Fact]
