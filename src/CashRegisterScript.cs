@@ -104,11 +104,11 @@ public class CashRegisterScript : MonoBehaviour
             return;
         }
         GameObject.Find("Col_Return").GetComponent<Image>().enabled = true;
-        // Each subtraction is rounded to whole cents, so float error cannot leave a leftover just
-        // under a coin's value: 5.7 gives five 1s, a 50-cent and a 20-cent piece.
+        // Each subtraction is rounded to whole cents (balanceLess), so float error cannot leave a
+        // leftover just under a coin's value: 5.7 gives five 1s, a 50-cent and a 20-cent piece.
         while (GameManager.Instance.balance >= 10)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 10) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(10);
             GameObject _10 = new GameObject("Return");
             // totalNotes counts every change object, but only the 10, 5-cent and 1-cent loops add
             // to ReturnNote. The two lists therefore differ whenever 1, 50-cent, 20-cent or
@@ -138,7 +138,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 1)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 1) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(1);
             GameObject _1 = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _1.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -162,7 +162,7 @@ public class CashRegisterScript : MonoBehaviour
         // use ButtonEffect.
         while (GameManager.Instance.balance >= 0.5f)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.5f) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(0.5f);
             GameObject _50cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _50cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -184,7 +184,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.2f)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.2f) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(0.2f);
             GameObject _20cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _20cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -205,7 +205,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.1f)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.1f) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(0.1f);
             GameObject _10cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _10cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -226,7 +226,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.05f)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.05f) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(0.05f);
             GameObject _5cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _5cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -248,7 +248,7 @@ public class CashRegisterScript : MonoBehaviour
         }
         while (GameManager.Instance.balance >= 0.01f)
         {
-            GameManager.Instance.balance = Mathf.Round((GameManager.Instance.balance - 0.01f) * 100f) / 100f;
+            GameManager.Instance.balance = balanceLess(0.01f);
             GameObject _1cents = new GameObject("Return");
             GameManager.Instance.totalNotes++;
             _1cents.transform.parent = gameObject.transform; //keeping the notes as children of coin 
@@ -268,6 +268,14 @@ public class CashRegisterScript : MonoBehaviour
                 _1cents.GetComponent<MoveItemScript>().moveItem(GameObject.Find("Col_Return"), false);
             });
         }
+    }
+
+    /// <summary>
+    /// The balance less one piece of change, rounded to whole cents.
+    /// </summary>
+    private float balanceLess(float piece)
+    {
+        return Mathf.Round((GameManager.Instance.balance - piece) * 100f) / 100f;
     }
 
     /// <summary>
