@@ -43,7 +43,7 @@ public class CalculatorScript : MonoBehaviour {
             if(this.gameObject == GameObject.Find(""+disNum))
             {
 				// Caps the display at six characters; a seventh key press is silently dropped.
-				if(((string)text.GetComponent<Text>().text).ToString().Length < 6)
+				if(text.GetComponent<Text>().text.Length < 6)
 				text.GetComponent<Text>().text = text.GetComponent<Text>().text + disNum;
             }
 

@@ -234,11 +234,11 @@ public class StoreScene : MonoBehaviour
     }
     void initializeStoreUI(){
         //Initialize the powerups rows rows
-        initialUIRows(powerUpItems, (StoreItemBO.ItemType.PowerUp));
+        initialUIRows(powerUpItems, StoreItemBO.ItemType.PowerUp);
         //Initialize the special rows
-        initialUIRows(specialItems, (StoreItemBO.ItemType.Special));
+        initialUIRows(specialItems, StoreItemBO.ItemType.Special);
         //Initialize the upgrade rows
-        initialUIRows(upgradeItems, (StoreItemBO.ItemType.Upgrade));
+        initialUIRows(upgradeItems, StoreItemBO.ItemType.Upgrade);
 
         
         // The tab that opens first follows comingFromScene. Any scene other than Special or

@@ -474,9 +474,9 @@ public class levelManagerEyeSurgry : MonoBehaviour
 			GameObject.Find("Sounds").GetComponent<mySounds>().clickSound();
 			// The mark is placed on the button the EventSystem holds as selected, found again by
 			// name. Button names must be unique in the scene.
-			string name = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+			string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
 			
-			Tick.transform.localPosition=new Vector3(GameObject.Find(name).transform.localPosition.x, GameObject.Find(name).transform.localPosition.y, 0);
+			Tick.transform.localPosition=new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
 
 			iTween.ScaleTo(Tick, iTween.Hash("x", 1f, "y", 1f, "time", .2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo(Tick, iTween.Hash("x", 0f, "y",  0f, "delay", .25f, "time", .2f, "easetype", iTween.EaseType.linear));
@@ -497,9 +497,9 @@ public class levelManagerEyeSurgry : MonoBehaviour
 		}
 		else
 		{
-			string name = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+			string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
 			
-			Cross.transform.localPosition=new Vector3(GameObject.Find(name).transform.localPosition.x, GameObject.Find(name).transform.localPosition.y, 0);
+			Cross.transform.localPosition=new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
 		
 			iTween.ScaleTo(Cross, iTween.Hash("x", 1f, "y", 1f, "time", .2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo(Cross, iTween.Hash("x", 0f, "y",  0f, "delay", .25f, "time", .2f, "easetype", iTween.EaseType.linear));

@@ -379,8 +379,8 @@ public class levelManagerEyeSurgryEp1 : MonoBehaviour {
 			usedValues.Clear ();
 			UniqueRandomInt (1, 6);
 			GameObject.Find ("Sounds").GetComponent<mySounds>().clickSound();
-			string obj = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
-			Tick.transform.localPosition = new Vector3 (GameObject.Find (obj).transform.localPosition.x, GameObject.Find (obj).transform.localPosition.y, 0);
+			string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+			Tick.transform.localPosition = new Vector3 (GameObject.Find (buttonName).transform.localPosition.x, GameObject.Find (buttonName).transform.localPosition.y, 0);
 			iTween.ScaleTo (Tick, iTween.Hash ("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo (Tick, iTween.Hash ("x", 0f, "y", 0f, "delay", .25f, "time", .2f, "easetype", iTween.EaseType.linear));
 			// After the fifth correct pick no new round is dealt, and levelComplate runs once when
@@ -394,8 +394,8 @@ public class levelManagerEyeSurgryEp1 : MonoBehaviour {
 				levelComplate ();
 			}
 		} else {
-			string obj = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
-			Cross.transform.localPosition = new Vector3 (GameObject.Find (obj).transform.localPosition.x, GameObject.Find (obj).transform.localPosition.y, 0);
+			string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+			Cross.transform.localPosition = new Vector3 (GameObject.Find (buttonName).transform.localPosition.x, GameObject.Find (buttonName).transform.localPosition.y, 0);
 			iTween.ScaleTo (Cross, iTween.Hash ("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo (Cross, iTween.Hash ("x", 0f, "y", 0f, "delay", .25f, "time", .2f, "easetype", iTween.EaseType.linear));
 		}

@@ -455,9 +455,9 @@ public class levelManagerEyeSurgryEp3 : MonoBehaviour {
 			GameObject.Find ("Sounds").GetComponent<mySounds> ().clickSound ();
 			// Assumes the tapped button is the current selection in the EventSystem; the tick is
 			// placed on that button.
-			var name2 = (EventSystem.current.currentSelectedGameObject.name);
+			string buttonName = EventSystem.current.currentSelectedGameObject.name;
 
-			Tick.transform.localPosition = new Vector3 (GameObject.Find (name2).transform.localPosition.x, GameObject.Find (name2).transform.localPosition.y, 0f);
+			Tick.transform.localPosition = new Vector3 (GameObject.Find (buttonName).transform.localPosition.x, GameObject.Find (buttonName).transform.localPosition.y, 0f);
 			iTween.ScaleTo (Tick, iTween.Hash ("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo (Tick, iTween.Hash ("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 
@@ -480,9 +480,9 @@ public class levelManagerEyeSurgryEp3 : MonoBehaviour {
 			
 			// A wrong answer shows the cross on the tapped button and leaves the round and score
 			// unchanged, so the player can tap again.
-			var name2 = (EventSystem.current.currentSelectedGameObject.name);
+			string buttonName = EventSystem.current.currentSelectedGameObject.name;
 
-			Cross.transform.localPosition = new Vector3 (GameObject.Find (name2).transform.localPosition.x, GameObject.Find (name2).transform.localPosition.y, 0f);
+			Cross.transform.localPosition = new Vector3 (GameObject.Find (buttonName).transform.localPosition.x, GameObject.Find (buttonName).transform.localPosition.y, 0f);
 			iTween.ScaleTo (Cross, iTween.Hash ("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 			iTween.ScaleTo (Cross, iTween.Hash ("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 

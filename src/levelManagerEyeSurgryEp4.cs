@@ -367,9 +367,9 @@ public class levelManagerEyeSurgryEp4 : MonoBehaviour {
             GameObject.Find("Sounds").GetComponent<mySounds>().clickSound();
             // Reads the pressed button's name to place the tick over it; GameObject.Find then
             // looks it up by that name, so button names need to be unique in the scene.
-            string tmpName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+            string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
 
-            Tick.transform.localPosition = new Vector3(GameObject.Find(tmpName).transform.localPosition.x, GameObject.Find(tmpName).transform.localPosition.y, 0);
+            Tick.transform.localPosition = new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
             iTween.ScaleTo(Tick, iTween.Hash("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(Tick, iTween.Hash("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
             // Fewer than five correct answers start a new round; the fifth ends the level.
@@ -386,8 +386,8 @@ public class levelManagerEyeSurgryEp4 : MonoBehaviour {
         }
         else
         {
-            string tmpName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
-            Cross.transform.localPosition = new Vector3(GameObject.Find(tmpName).transform.localPosition.x, GameObject.Find(tmpName).transform.localPosition.y, 0);
+            string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+            Cross.transform.localPosition = new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
             iTween.ScaleTo(Cross, iTween.Hash("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(Cross, iTween.Hash("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
         }
@@ -397,7 +397,7 @@ public class levelManagerEyeSurgryEp4 : MonoBehaviour {
     {
         // Each tap counts one germ; the eye test starts on the fourth, matching "/ 4".
         germCounter++;
-        string tmpName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+        string buttonName = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
         GameObject.Find("Sounds").GetComponent<mySounds>().insectDeadSound(true);
         germText.text = germCounter.ToString() + " / 4";
         if (germCounter == 4)
@@ -407,7 +407,7 @@ public class levelManagerEyeSurgryEp4 : MonoBehaviour {
         }
 
         // The germ is removed after counting, so it cannot be tapped again.
-        Destroy(GameObject.Find(tmpName));
+        Destroy(GameObject.Find(buttonName));
     }
 
     public void generatRandomNo(int No_of_cstmr)

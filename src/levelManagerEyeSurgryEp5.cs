@@ -489,8 +489,8 @@ public class levelManagerEyeSurgryEp5 : MonoBehaviour {
 
             // The pressed button is found by name, so the Tick appears over it. Button names must
             // be unique in the scene.
-            string btnID = EventSystem.current.currentSelectedGameObject.name;
-            Tick.transform.localPosition = new Vector3(GameObject.Find(btnID).transform.localPosition.x, GameObject.Find(btnID).transform.localPosition.y, 0);
+            string buttonName = EventSystem.current.currentSelectedGameObject.name;
+            Tick.transform.localPosition = new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
             iTween.ScaleTo(Tick, iTween.Hash("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(Tick, iTween.Hash("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 
@@ -512,8 +512,8 @@ public class levelManagerEyeSurgryEp5 : MonoBehaviour {
         }
         else
         {
-            string btnID = EventSystem.current.currentSelectedGameObject.name;
-            Cross.transform.localPosition = new Vector3(GameObject.Find(btnID).transform.localPosition.x, GameObject.Find(btnID).transform.localPosition.y, 0);
+            string buttonName = EventSystem.current.currentSelectedGameObject.name;
+            Cross.transform.localPosition = new Vector3(GameObject.Find(buttonName).transform.localPosition.x, GameObject.Find(buttonName).transform.localPosition.y, 0);
             iTween.ScaleTo(Cross, iTween.Hash("x", 1f, "y", 1f, "time", 0.2f, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(Cross, iTween.Hash("x", 0f, "y", 0f, "delay", 0.25f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 
@@ -527,7 +527,7 @@ public class levelManagerEyeSurgryEp5 : MonoBehaviour {
     {
         germCounter++;
        // The name is read before Destroy, because the button object is removed afterward.
-       string btnID= EventSystem.current.currentSelectedGameObject.name;
+       string buttonName = EventSystem.current.currentSelectedGameObject.name;
         GameObject.Find("Sounds").GetComponent<mySounds>().insectDeadSound(true);
         germText.text = germCounter + " / 4";
 
@@ -535,7 +535,7 @@ public class levelManagerEyeSurgryEp5 : MonoBehaviour {
         {
             startEyeTest();
         }
-        Destroy(GameObject.Find(btnID));
+        Destroy(GameObject.Find(buttonName));
     }
 
     public void generatRandomNo(int No_of_cstmr)
