@@ -60,136 +60,136 @@ public class StoreScene : MonoBehaviour
             inAppItems[i]=new StoreItemBO();
         }
 
-        // i2 is advanced once per entry, so moving or inserting an entry shifts every later index.
-        // The trailing numbered comments show the resulting 1-based slot.
-        int i2=0;
+        // itemIndex is advanced once per entry, so moving or inserting an entry shifts every later
+        // index. The trailing numbered comments show the resulting 1-based slot.
+        int itemIndex=0;
         //Upgrade
-        inAppItems[i2].setItemImageName("MaleFormal_rack_img");//1
-        inAppItems[i2].setpurchasePriceImageName("MaleFormal_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_MALEFORMAL_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
-        i2++;
-        inAppItems[i2].setItemImageName("FemaleFormal_rack_img");//2
-        inAppItems[i2].setpurchasePriceImageName("FemaleFormal_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_FEMALEFORMAL_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        inAppItems[itemIndex].setItemImageName("MaleFormal_rack_img");//1
+        inAppItems[itemIndex].setpurchasePriceImageName("MaleFormal_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_MALEFORMAL_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
+        itemIndex++;
+        inAppItems[itemIndex].setItemImageName("FemaleFormal_rack_img");//2
+        inAppItems[itemIndex].setpurchasePriceImageName("FemaleFormal_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_FEMALEFORMAL_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
         
-        i2++;
-        inAppItems[i2].setItemImageName("FemaleShoes_rack_img");//3
-        inAppItems[i2].setpurchasePriceImageName("FemaleShoes_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_FEMALESHOES_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        itemIndex++;
+        inAppItems[itemIndex].setItemImageName("FemaleShoes_rack_img");//3
+        inAppItems[itemIndex].setpurchasePriceImageName("FemaleShoes_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_FEMALESHOES_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
         
-        i2++;
-        inAppItems[i2].setItemImageName("MaleShoes_rack_img");//4
-        inAppItems[i2].setpurchasePriceImageName("MaleShoes_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_MALESHOES_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        itemIndex++;
+        inAppItems[itemIndex].setItemImageName("MaleShoes_rack_img");//4
+        inAppItems[itemIndex].setpurchasePriceImageName("MaleShoes_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_MALESHOES_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
 
-        i2++;
-        inAppItems[i2].setItemImageName("FemaleWedding_rack_img");//5
-        inAppItems[i2].setpurchasePriceImageName("FemaleWedding_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_FEMALEWEDDING_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        itemIndex++;
+        inAppItems[itemIndex].setItemImageName("FemaleWedding_rack_img");//5
+        inAppItems[itemIndex].setpurchasePriceImageName("FemaleWedding_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_FEMALEWEDDING_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
 
-        i2++;
-        inAppItems[i2].setItemImageName("MaleWedding_rack_img");//6
-        inAppItems[i2].setpurchasePriceImageName("MaleWedding_rack_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Upgrade);
-        inAppItems[i2].setPreferenceKey("PREF_MALEWEDDING_RACK_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        itemIndex++;
+        inAppItems[itemIndex].setItemImageName("MaleWedding_rack_img");//6
+        inAppItems[itemIndex].setpurchasePriceImageName("MaleWedding_rack_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Upgrade);
+        inAppItems[itemIndex].setPreferenceKey("PREF_MALEWEDDING_RACK_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
 
-        i2++;
+        itemIndex++;
         //PowerUp
-        inAppItems[i2].setitemName("Barcode_Scanner_text");
-        inAppItems[i2].setItemImageName("Barcode_scanner_img");//7
-        inAppItems[i2].setpurchasePriceImageName("BarCode_Price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.PowerUp);
+        inAppItems[itemIndex].setitemName("Barcode_Scanner_text");
+        inAppItems[itemIndex].setItemImageName("Barcode_scanner_img");//7
+        inAppItems[itemIndex].setpurchasePriceImageName("BarCode_Price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.PowerUp);
         // Lock keys read true while the item is still for sale. A successful purchase in
         // onItemClick sets them to false.
-        inAppItems[i2].setPreferenceKey("SCANNER_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
-        i2++;
+        inAppItems[itemIndex].setPreferenceKey("SCANNER_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
+        itemIndex++;
 
-        inAppItems[i2].setitemName("CC_Machine_text");
-        inAppItems[i2].setItemImageName("Credit_Card_Machine_img");//8
-        inAppItems[i2].setpurchasePriceImageName("CreditCard_Price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.PowerUp);
-        inAppItems[i2].setPreferenceKey("CCMACHINE_LOCKED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(false);
+        inAppItems[itemIndex].setitemName("CC_Machine_text");
+        inAppItems[itemIndex].setItemImageName("Credit_Card_Machine_img");//8
+        inAppItems[itemIndex].setpurchasePriceImageName("CreditCard_Price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.PowerUp);
+        inAppItems[itemIndex].setPreferenceKey("CCMACHINE_LOCKED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(false);
         
-        i2++;
-        inAppItems[i2].setitemName("AutoServe_text");
-        inAppItems[i2].setItemImageName("Auto_serve_img");//9
-        inAppItems[i2].setpurchasePriceImageName("AutoServe_Price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.PowerUp);
+        itemIndex++;
+        inAppItems[itemIndex].setitemName("AutoServe_text");
+        inAppItems[itemIndex].setItemImageName("Auto_serve_img");//9
+        inAppItems[itemIndex].setpurchasePriceImageName("AutoServe_Price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.PowerUp);
         // A consumable power-up's key is a stored quantity, not a lock flag. Buying one adds 1 to
         // it.
-        inAppItems[i2].setPreferenceKey("AUTOSERV_QTY");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);
+        inAppItems[itemIndex].setPreferenceKey("AUTOSERV_QTY");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);
 
-        i2++;
-        inAppItems[i2].setitemName("Relax_text");
-        inAppItems[i2].setItemImageName("Relax_img");//10
-        inAppItems[i2].setpurchasePriceImageName("Relax_Price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.PowerUp);
-        inAppItems[i2].setPreferenceKey("RELAX_QTY"); 
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);
+        itemIndex++;
+        inAppItems[itemIndex].setitemName("Relax_text");
+        inAppItems[itemIndex].setItemImageName("Relax_img");//10
+        inAppItems[itemIndex].setpurchasePriceImageName("Relax_Price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.PowerUp);
+        inAppItems[itemIndex].setPreferenceKey("RELAX_QTY"); 
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);
 
-        i2++;
+        itemIndex++;
         //Special
-        inAppItems[i2].setitemName("SupaCoins1000");
-        inAppItems[i2].setItemImageName("FashBits_1000_img");//11
-        inAppItems[i2].setpurchasePriceImageName("FashBits_1000_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Special);
+        inAppItems[itemIndex].setitemName("SupaCoins1000");
+        inAppItems[itemIndex].setItemImageName("FashBits_1000_img");//11
+        inAppItems[itemIndex].setpurchasePriceImageName("FashBits_1000_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Special);
         // All four coin packs share COINS_EARNED, the same balance that coin purchases are taken
         // from.
-        inAppItems[i2].setPreferenceKey("COINS_EARNED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);
+        inAppItems[itemIndex].setPreferenceKey("COINS_EARNED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);
 
-        i2++;
-        inAppItems[i2].setitemName("SupaCoins10000");
-        inAppItems[i2].setItemImageName("FashBits_10000_img");//12
-        inAppItems[i2].setpurchasePriceImageName("FashBits_10000_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Special);
-        inAppItems[i2].setPreferenceKey("COINS_EARNED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);
+        itemIndex++;
+        inAppItems[itemIndex].setitemName("SupaCoins10000");
+        inAppItems[itemIndex].setItemImageName("FashBits_10000_img");//12
+        inAppItems[itemIndex].setpurchasePriceImageName("FashBits_10000_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Special);
+        inAppItems[itemIndex].setPreferenceKey("COINS_EARNED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);
 
-        i2++;
-        inAppItems[i2].setitemName("SupaCoins25000");
-        inAppItems[i2].setItemImageName("FashBits_25000_img");//13
-        inAppItems[i2].setpurchasePriceImageName("FashBits_25000_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Special);
-        inAppItems[i2].setPreferenceKey("COINS_EARNED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);
+        itemIndex++;
+        inAppItems[itemIndex].setitemName("SupaCoins25000");
+        inAppItems[itemIndex].setItemImageName("FashBits_25000_img");//13
+        inAppItems[itemIndex].setpurchasePriceImageName("FashBits_25000_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Special);
+        inAppItems[itemIndex].setPreferenceKey("COINS_EARNED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);
 
-        i2++;
-        inAppItems[i2].setitemName("SupaCoins50000");
-        inAppItems[i2].setItemImageName("FashBits_50000_img");//14
-        inAppItems[i2].setpurchasePriceImageName("FashBits_50000_price");
-        inAppItems[i2].setItemType(StoreItemBO.ItemType.Special);
-        inAppItems[i2].setPreferenceKey("COINS_EARNED");
-        inAppItems[i2].setItemPrice(0);
-        inAppItems[i2].setConsumable(true);	
-        i2++;
+        itemIndex++;
+        inAppItems[itemIndex].setitemName("SupaCoins50000");
+        inAppItems[itemIndex].setItemImageName("FashBits_50000_img");//14
+        inAppItems[itemIndex].setpurchasePriceImageName("FashBits_50000_price");
+        inAppItems[itemIndex].setItemType(StoreItemBO.ItemType.Special);
+        inAppItems[itemIndex].setPreferenceKey("COINS_EARNED");
+        inAppItems[itemIndex].setItemPrice(0);
+        inAppItems[itemIndex].setConsumable(true);	
+        itemIndex++;
 
         int powerUpCount=0;
         int upgradParam=0;
