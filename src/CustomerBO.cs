@@ -34,7 +34,7 @@ public class CustomerBO
 		{
 				spriteHandler = new SpriteHandlerScript ();
 				spriteHandler.setTexturePath ("Gameplay");
-				patience = 60;
+				patience = GameManager.Instance.PATIENCE_TIME;
 			
 
 				if (!PlayerPrefsX.GetBool ("CCMACHINE_LOCKED")) {

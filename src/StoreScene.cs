@@ -192,7 +192,7 @@ public class StoreScene : MonoBehaviour
         itemIndex++;
 
         int powerUpCount=0;
-        int upgradParam=0;
+        int upgradeCount=0;
         int specialItemsCount=0;
 
         powerUpItems = new StoreItemBO[TOTAL_POWERUPS];
@@ -209,8 +209,8 @@ public class StoreScene : MonoBehaviour
             }
             else if (inAppItems[i].getItemType() == StoreItemBO.ItemType.Upgrade)
             {
-                upgradeItems[upgradParam] = inAppItems[i];
-                upgradParam++;
+                upgradeItems[upgradeCount] = inAppItems[i];
+                upgradeCount++;
             }
             else if (inAppItems[i].getItemType() == StoreItemBO.ItemType.Special)
             {

@@ -12,7 +12,7 @@ public class ZoomInOutEffectScript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(fun1());
+        StartCoroutine(scaleWide());
     }
 
     // Update is called once per frame
@@ -24,17 +24,17 @@ public class ZoomInOutEffectScript : MonoBehaviour
     /// Alternates wide-and-short with narrow-and-tall around scale 1, each for time seconds. For
     /// example, x 0.1 gives 1.1, then 0.9.
     /// </summary>
-    IEnumerator fun1()
+    IEnumerator scaleWide()
     {
         iTween.ScaleTo(gameObject, iTween.Hash("x", 1 + x, "y", 1 - y, "time", time, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(time);
-        StartCoroutine(fun2());
+        StartCoroutine(scaleTall());
     }
-    IEnumerator fun2()
+    IEnumerator scaleTall()
     {
         iTween.ScaleTo(gameObject, iTween.Hash("x", 1 - x, "y", 1 + y, "time", time, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(time);
-        StartCoroutine(fun1());
+        StartCoroutine(scaleWide());
     }
 
 }
