@@ -963,7 +963,7 @@ public class LevelManagerScript : MonoBehaviour
 								ItemBO item = null;							
 								int rackLength = 0;							
 								int itemIndex = 0;
-								int rackName = 0;								
+								int rackPosition = 0;								
 								// Only the first item of the first customer is steered. All other
 								// items come from a random rack of the level.
 								if (i == 0 && j == 0) {									
@@ -974,7 +974,7 @@ public class LevelManagerScript : MonoBehaviour
 												rackLength = levels [currentLevel - 1].racks [rackNum].items.Length;								
 												itemIndex = Random.Range (0, rackLength);
 												item = levels [currentLevel - 1].racks [rackNum].items [itemIndex];
-												rackName = rackNum;
+												rackPosition = rackNum;
 										} else if (currentLevel == 3) {
 												// The number picked here is a position in this
 												// level's rack list, not an index into racks. On
@@ -982,67 +982,67 @@ public class LevelManagerScript : MonoBehaviour
 												// rack that initializeUI first offers on day 3. If
 												// the rack order in a level's setup changes, these
 												// positions must change with it.
-												rackName = 2;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 2;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 5) {
 												// On level 5, position 3 is racks[3]
 												// (Female_Formal), the rack first offered on day 5.
-												rackName = 3;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 3;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 7) {
 												// On level 7, position 4 is racks[5] (Female_Shoes),
 												// the rack first offered on day 7.
-												rackName = 4;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 4;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										}  else if (currentLevel == 9) {
 												// On level 9, position 0 is racks[9] (Female_Style),
 												// the rack first offered on day 9.
-												rackName = 0;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 0;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 10) {
 												// On level 10, position 5 is racks[4] (Male_Shoes),
 												// the rack first offered on day 10.
-												rackName = 5;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 5;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 12) {
 												// On level 12, position 3 is racks[11]
 												// (Female_Work), the rack first offered on day 12.
-												rackName = 3;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 3;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 14) {
 												// On level 14, position 2 is racks[10] (Male_Work),
 												// the rack first offered on day 14.
-												rackName = 2;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 2;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 17) {
 												// On level 17, position 4 is racks[13]
 												// (Female_Walk), the rack first offered on day 17.
-												rackName = 4;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 4;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										} else if (currentLevel == 20) {
 												// On level 20, position 6 is racks[7]
 												// (Female_Wedding), the rack first offered on day
 												// 20.
-												rackName = 6;
-												rackLength = levels [currentLevel - 1].racks [rackName].items.Length;
+												rackPosition = 6;
+												rackLength = levels [currentLevel - 1].racks [rackPosition].items.Length;
 												itemIndex = Random.Range (0, rackLength);
-												item = levels [currentLevel - 1].racks [rackName].items [itemIndex];
+												item = levels [currentLevel - 1].racks [rackPosition].items [itemIndex];
 										}
 										else {
 												int rackNum = Random.Range (0, totalRacks);
