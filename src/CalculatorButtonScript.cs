@@ -39,7 +39,7 @@ public class CalculatorButtonScript : MonoBehaviour
         // tutorialSequence records every accepted key and marker.
         if (calculatorScript.isTutorialMode() == true)
         {
-            string tutorialIndex = (calculatorScript.getCurrentIndexOfPrice()).ToString();
+            string tutorialIndex = calculatorScript.getCurrentIndexOfPrice().ToString();
             // Also refused once the current price has been keyed in full, so extra presses add
             // nothing.
             if (value.ToString() == tutorialIndex && calculatorScript.tutorialSequence.Contains(calculatorScript.getFirstItemPriceString() + calculatorScript.getCurrentItemPrice())==false) 
@@ -51,7 +51,7 @@ public class CalculatorButtonScript : MonoBehaviour
                 if(calculatorScript.isLastIndexOfPriceArray() == false)
                 {
                     calculatorScript.indexIncrement();
-                    tutorialIndex = (calculatorScript.getCurrentIndexOfPrice()).ToString();
+                    tutorialIndex = calculatorScript.getCurrentIndexOfPrice().ToString();
                     calculatorScript.continueTutorial(tutorialIndex);
 
                 }
@@ -67,7 +67,7 @@ public class CalculatorButtonScript : MonoBehaviour
 
             // Payment digits are accepted only after the "r" marker from recieveCash. This branch
             // takes the first digit.
-            string paymentTutorialIndex = (calculatorScript.getCurrentIndexOfPayment(calculatorScript.paymentIndex)).ToString();
+            string paymentTutorialIndex = calculatorScript.getCurrentIndexOfPayment(calculatorScript.paymentIndex).ToString();
             if(value.ToString() == paymentTutorialIndex && calculatorScript.tutorialSequence == (calculatorScript.getFirstItemPriceString() +calculatorScript.getCurrentItemPrice()+"+r"))
             {
                 calculatorScript.tutorialSequence += paymentTutorialIndex;
@@ -97,7 +97,7 @@ public class CalculatorButtonScript : MonoBehaviour
 	{
 		if (display.GetComponent<Text> ().text.Length < 6 && calculator.GetComponent<CalculatorScript> ().isDecimalPressed == false) 
 		{
-            string tutorialIndex = (calculatorScript.getCurrentIndexOfPrice()).ToString();
+            string tutorialIndex = calculatorScript.getCurrentIndexOfPrice().ToString();
             if (calculatorScript.isTutorialMode() == true)
             {
                 // The point is accepted only when it is the expected price character.
@@ -106,7 +106,7 @@ public class CalculatorButtonScript : MonoBehaviour
                     display.GetComponent<Text>().text += '.';
                     calculator.GetComponent<CalculatorScript>().isDecimalPressed = true;
                     calculatorScript.indexIncrement();
-                    tutorialIndex = (calculatorScript.getCurrentIndexOfPrice()).ToString();
+                    tutorialIndex = calculatorScript.getCurrentIndexOfPrice().ToString();
                     calculatorScript.continueTutorial(tutorialIndex);
                     calculatorScript.tutorialSequence += '.';
                 }

@@ -220,14 +220,14 @@ public class CollisionScriptEp3 : MonoBehaviour {
             // Only acts when the tweezer's first child holds an eyelash whose tag is not ExtraTag;
             // retagging it marks it as already dropped, so repeated trigger entries from the same
             // tweezer cannot move it twice.
-            if (((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.childCount > 0) &&
-                ((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).tag != ExtraTag)
+            if (other.GetComponentInParent<DragableItem>().transform.GetChild(0).transform.childCount > 0 &&
+                other.GetComponentInParent<DragableItem>().transform.GetChild(0).transform.GetChild(0).tag != ExtraTag)
             {
-                ((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).tag = ExtraTag;
+                other.GetComponentInParent<DragableItem>().transform.GetChild(0).transform.GetChild(0).tag = ExtraTag;
                 GameObject.Find("Sounds").GetComponent<mySounds>().tweezerSound(true);
                 GameObject.Find("Sounds").GetComponent<mySounds>().dropPopSound();
-                ((other.GetComponentInParent<DragableItem>()).transform.GetChild(0).transform.GetChild(0)).transform.parent = GameObject.Find("plate").transform;
-                (GameObject.Find("plate").transform.GetChild(GameObject.Find("plate").transform.childCount - 1)).transform.localPosition = new Vector3(UnityEngine.Random.Range(-80f, 80f), -100, 6);
+                other.GetComponentInParent<DragableItem>().transform.GetChild(0).transform.GetChild(0).transform.parent = GameObject.Find("plate").transform;
+                GameObject.Find("plate").transform.GetChild(GameObject.Find("plate").transform.childCount - 1).transform.localPosition = new Vector3(UnityEngine.Random.Range(-80f, 80f), -100, 6);
                 // The field is compared to exactly 5 and is incremented once per eyelash pickup,
                 // so the plate is moved back and the dropper enabled only on the drop made after
                 // the fifth pickup; any other count leaves the tray in place.

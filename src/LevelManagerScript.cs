@@ -955,7 +955,7 @@ public class LevelManagerScript : MonoBehaviour
 				int previousTutorialRack = 0;				
 				customers = new CustomerBO[totalCustomers];				
 				for (int i=0; i<totalCustomers; i++) {				
-						customers [i] = new CustomerBO ((Instantiate (Resources.Load ("Customer")) as GameObject));					
+						customers [i] = new CustomerBO (Instantiate (Resources.Load ("Customer")) as GameObject);					
 						OrderBO customerOrder = new OrderBO ();				
 						customerOrder.items = new ItemBO[totalItems];					
 						for (int j=0; j<totalItems; j++) {							
